@@ -1,0 +1,5 @@
+using Java.Interop;
+using Android.Runtime;
+
+namespace Coil {
+}

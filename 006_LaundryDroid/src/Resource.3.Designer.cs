@@ -1,0 +1,21 @@
+#pragma warning disable 1591
+
+namespace Laundry.Droid {
+    /// <summary>
+    ///  Application entry-point automatically generated and assigned to the APK by the Android resource system.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.65")]
+    public partial class Resource {
+        public partial class Color {
+            static Color()
+            {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Color()
+            {
+            }
+        }
+    }
+}
+#pragma warning restore 1591

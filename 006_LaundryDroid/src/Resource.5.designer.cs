@@ -1,0 +1,17 @@
+#pragma warning disable 1591
+namespace Laundry.Droid {
+    
+    
+    public partial class Resource {
+        public partial class String {
+            
+            static String() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private String() {
+            }
+        }
+    }
+}
+#pragma warning restore 1591
