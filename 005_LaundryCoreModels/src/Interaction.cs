@@ -30,6 +30,13 @@ namespace Laundry.Core.Models
                 _type = value;
             }
         }    
+
+        public static class Types
+        {
+            public const string PrivacyPolicyError = nameof(PrivacyPolicyError);
+            public const string MissingDataError = nameof(MissingDataError);
+            public const string EmailInvalidError = nameof(EmailInvalidError);
+        }
     }
 
     /// <summary>

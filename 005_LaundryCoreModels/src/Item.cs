@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static Laundry.Core.Utils;
+using Laundry.Core.Utils;
 
 namespace Laundry.Core.Models
 {

@@ -199,7 +199,7 @@ namespace Laundry.Core.Models
         /// </summary>
         public string FormattedMonth => CollectDateTime?.ToString("MMM").ToUpper();
 
-        public string FormattedDayAndMonth => CollectDateTime?.ToString("dd LLL", new CultureInfo("pt-BR"));
+        public string FormattedDayAndMonth => CollectDateTime?.ToString("dd MMM", new CultureInfo("pt-BR"));
 
 #pragma warning disable IDE1006 // Naming Styles
         /// <summary>

@@ -14,11 +14,11 @@ namespace Laundry.Core.Models
         /// Initial values are assigned to the fields directly, so they are never written to storage
         /// until a setter runs.
         /// </summary>
-        bool scentedSoap = true;
-        bool tShirtHanger;
-        bool poloHanger;
-        bool shirtHanger = true;
-        bool leaveInReception;
+        [JsonProperty("scentedSoap")] bool scentedSoap = true;
+        [JsonProperty("tShirtHanger")] bool tShirtHanger;
+        [JsonProperty("poloHanger")] bool poloHanger;
+        [JsonProperty("shirtHanger")] bool shirtHanger = true;
+        [JsonProperty("leaveInReception")] bool leaveInReception;
 
         public bool ScentedSoap
         {

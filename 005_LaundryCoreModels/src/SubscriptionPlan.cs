@@ -53,7 +53,7 @@ namespace Laundry.Core.Models
         public Boolean Recurrence { get => recurrence;
             set {
                 SetProperty(ref recurrence, value);
-                RaisePropertyChanged(() => IsRecurrent);
+                RaisePropertyChanged(() => Recurrence);
             }
         }
         public DateTime Timestamp { get => timestamp; set => SetProperty(ref timestamp, value); }

@@ -1,0 +1,6 @@
+namespace Laundry.Core.Models
+{
+    public class SubscriptionResponse
+    {
+    }
+}
