@@ -14,8 +14,8 @@ namespace Laundry.Core.Models
     /// <summary>
     /// Base of the models: change notification, and JSON over HTTP against BaseURLs.ApiUri
     /// (GET for Get/List, POST for Add/Check, PUT for Update, DELETE for Delete). A URL that is empty
-    /// or only a query goes to "api/" + the model's class name. A failed call sets HttpStatus and
-    /// gives default/false.
+    /// or only a query goes to "api/" + the model's class name. A failed call sets HttpStatus (409
+    /// AlreadyExists, 400 - the data refused - Conflict, else ApiError) and gives default/false.
     /// </summary>
     public abstract class MvxModel : MvxNotifyPropertyChanged
     {
@@ -23,8 +23,22 @@ namespace Laundry.Core.Models
 
         private HttpClient _httpClient;
 
+        /// <summary>
+        /// Created with the stored token already set, so calls made straight through it (sign-up) carry it too.
+        /// </summary>
         [JsonIgnore]
-        protected HttpClient HttpClient => _httpClient ??= new HttpClient(Handler, false);
+        protected HttpClient HttpClient
+        {
+            get
+            {
+                if (_httpClient == null)
+                {
+                    _httpClient = new HttpClient(Handler, false);
+                    Init().Wait();
+                }
+                return _httpClient;
+            }
+        }
 
         [JsonIgnore]
         public RequestReturn HttpStatus { get; set; }
@@ -67,7 +81,7 @@ namespace Laundry.Core.Models
                 using var response = await HttpClient.SendAsync(request);
                 if (!response.IsSuccessStatusCode)
                 {
-                    HttpStatus = response.StatusCode == HttpStatusCode.Conflict ? RequestReturn.AlreadyExists : RequestReturn.ApiError;
+                    HttpStatus = response.StatusCode switch { HttpStatusCode.Conflict => RequestReturn.AlreadyExists, HttpStatusCode.BadRequest => RequestReturn.Conflict, _ => RequestReturn.ApiError };
                     return null;
                 }
                 HttpStatus = RequestReturn.Success;
