@@ -215,7 +215,7 @@ namespace Coil {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (this_ == null ? IntPtr.Zero : ((global::Java.Lang.Object) this_).Handle);
 				__args [1] = new JniArgumentValue ((object?) request == null ? IntPtr.Zero : ((global::Java.Lang.Object) request).Handle);
-				__args [2] = new JniArgumentValue ((object?) throwable == null ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [2] = new JniArgumentValue ((object?) throwable == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 				_members.StaticMethods.InvokeVoidMethod ("onError.(Lcoil/EventListener;Lcoil/request/ImageRequest;Ljava/lang/Throwable;)V", __args);
 			} finally {
 				global::System.GC.KeepAlive (this_);

@@ -74,13 +74,4 @@ namespace Coil
 		void TransitionStart (global::Coil.Request.ImageRequest request);
 
 	}
-
-	// Metadata.xml XPath interface reference: path="/api/package[@name='coil']/interface[@name='EventListener.Factory']"
-	[Register ("coil/EventListener$Factory", "", "Coil.IEventListenerFactoryInvoker")]
-	public interface IEventListenerFactory : IJavaObject, IJavaPeerable {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='coil']/interface[@name='EventListener.Factory']/method[@name='create' and count(parameter)=1 and parameter[1][@type='coil.request.ImageRequest']]"
-		[Register ("create", "(Lcoil/request/ImageRequest;)Lcoil/EventListener;", "GetCreate_Lcoil_request_ImageRequest_Handler:Coil.IEventListenerFactoryInvoker, Binding.Intercom.Coil.Base")]
-		global::Coil.IEventListener Create (global::Coil.Request.ImageRequest request);
-	}
 }

@@ -413,7 +413,7 @@ namespace Coil {
 				id_onError_Lcoil_request_ImageRequest_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "onError", "(Lcoil/request/ImageRequest;Ljava/lang/Throwable;)V");
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (request == null ? IntPtr.Zero : ((global::Java.Lang.Object) request).Handle);
-			__args [1] = new JValue (throwable == null ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+			__args [1] = new JValue (throwable == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) throwable).Handle);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onError_Lcoil_request_ImageRequest_Ljava_lang_Throwable_, __args);
 		}
 

@@ -4,7 +4,6 @@ namespace Laundry.Droid {
     /// <summary>
     ///  Application entry-point automatically generated and assigned to the APK by the Android resource system.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.65")]
     public partial class Resource {
         public partial class Color {
             static Color()

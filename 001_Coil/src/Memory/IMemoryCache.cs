@@ -33,7 +33,7 @@ namespace Coil.Memory
         /// The JNI signature returns a Bitmap that may be null when no entry matches the key.
         /// </summary>
         [Register("get", "(Lcoil/memory/MemoryCache$Key;)Landroid/graphics/Bitmap;", "GetGet_Lcoil_memory_MemoryCache_Key_Handler:Coil.Memory.IMemoryCacheInvoker, Binding.Intercom.Coil.Base")]
-        Bitmap Get(MemoryCacheKey key);
+        global::Android.Graphics.Bitmap Get(MemoryCacheKey key);
 
         /// <summary>
         /// Maps to a Java boolean: true only if an entry for the key was removed.
@@ -45,6 +45,6 @@ namespace Coil.Memory
         /// The descriptor lists the key before the bitmap; the parameters must stay in that order.
         /// </summary>
         [Register("set", "(Lcoil/memory/MemoryCache$Key;Landroid/graphics/Bitmap;)V", "GetSet_Lcoil_memory_MemoryCache_Key_Landroid_graphics_Bitmap_Handler:Coil.Memory.IMemoryCacheInvoker, Binding.Intercom.Coil.Base")]
-        void Set(MemoryCacheKey key, Bitmap bitmap);
+        void Set(MemoryCacheKey key, global::Android.Graphics.Bitmap bitmap);
     }
 }

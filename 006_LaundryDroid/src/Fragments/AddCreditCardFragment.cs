@@ -145,10 +145,10 @@ namespace Laundry.Droid.Fragments
             {
                 try
                 {
-                    // The card counts as valid through its expiry month: month 1 of year 2000+YY
-                    // is compared with now, so "05/30" becomes 1 May 2030. A month outside 1..12
+                    // The card counts as valid through its expiry month: the 1st of the month after
+                    // MM/2000+YY must be later than now, so "05/30" is valid until 1 June 2030. A month outside 1..12
                     // makes the DateTime constructor throw, which the catch turns red.
-                    if (new DateTime(2000 + Convert.ToInt16(numbers[1]), Convert.ToInt16(numbers[0]), 1) >= DateTime.Now)
+                    if (new DateTime(2000 + Convert.ToInt16(numbers[1]), Convert.ToInt16(numbers[0]), 1).AddMonths(1) > DateTime.Now)
                     {
                         edit.SetTextColor(new Color(ContextCompat.GetColor(Activity, Resource.Color.black)));
                     }

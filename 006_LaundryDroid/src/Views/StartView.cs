@@ -22,6 +22,8 @@ namespace Laundry.Droid.Views
               ScreenOrientation = ScreenOrientation.Portrait)]
     public class StartView : BaseActivity<StartViewModel>
     {
+        int? layoutBottomMargin;
+
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -47,9 +49,9 @@ namespace Laundry.Droid.Views
 
             ViewGroup.MarginLayoutParams layoutParams = (ViewGroup.MarginLayoutParams)FindViewById<AppCompatButton>(Resource.Id.button_continue).LayoutParameters;
 
-            // Runs on every resume, so the margin grows by the bar height each time the activity
-            // returns to the foreground.
-            layoutParams.BottomMargin = layoutParams.BottomMargin += navigation_bar_height;           
+            // Runs on every resume, so the layout's own margin is kept from the first resume and the
+            // bar height is added to it once.
+            layoutParams.BottomMargin = (layoutBottomMargin ??= layoutParams.BottomMargin) + navigation_bar_height;
         }
 
         protected override void OnViewModelSet()

@@ -1,0 +1,32 @@
+internal delegate void _JniMarshal_PPF_V(
+    nint jnienv,
+    nint klass,
+    float p0
+);
+
+internal delegate void _JniMarshal_PPL_V(
+    nint jnienv,
+    nint klass,
+    nint p0
+);
+
+internal delegate bool _JniMarshal_PPL_Z(
+    nint jnienv,
+    nint klass,
+    nint p0
+);
+
+internal delegate nint _JniMarshal_PP_L(
+    nint jnienv,
+    nint klass
+);
+
+internal delegate void _JniMarshal_PP_V(
+    nint jnienv,
+    nint klass
+);
+
+internal delegate bool _JniMarshal_PP_Z(
+    nint jnienv,
+    nint klass
+);

@@ -1,0 +1,42 @@
+// Stand-in for Mono.Android's Java.Interop.TypeManager and JavaTypeParametersAttribute.
+using System;
+using System.Collections.Generic;
+
+namespace Java.Interop
+{
+    public static class TypeManager
+    {
+        static readonly Dictionary<string, Converter<string, Type>> packages = new Dictionary<string, Converter<string, Type>>();
+
+        public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups)
+        {
+            lock (TypeManager.packages)
+                for (int i = 0; i < packages.Length; i++)
+                    TypeManager.packages[packages[i]] = lookups[i];
+        }
+
+        /// <summary>Finds "javaType:Managed.Name" in a table sorted by Java name and gives the managed name.</summary>
+        public static string LookupTypeMapping(string[] mappings, string javaType)
+        {
+            int i = Array.BinarySearch(mappings, javaType, Comparer<string>.Create((a, b) => string.CompareOrdinal(Key(a), Key(b))));
+            return i < 0 ? null : mappings[i].Substring(mappings[i].IndexOf(':') + 1);
+        }
+
+        static string Key(string mapping)
+        {
+            int colon = mapping.IndexOf(':');
+            return colon < 0 ? mapping : mapping.Substring(0, colon);
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor)]
+    public sealed class JavaTypeParametersAttribute : Attribute
+    {
+        public JavaTypeParametersAttribute(string[] typeParameters)
+        {
+            TypeParameters = typeParameters;
+        }
+
+        public string[] TypeParameters { get; }
+    }
+}
