@@ -19,6 +19,7 @@ using Serilog.Extensions.Logging;
 using AndroidX.CoordinatorLayout.Widget;
 using Android.Widget;
 using MvvmCross.DroidX.RecyclerView;
+using AndroidX.ConstraintLayout.Widget;
 
 namespace Laundry.Droid
 {
@@ -79,6 +80,36 @@ namespace Laundry.Droid
             registry.RegisterCustomBindingFactory<LinearLayoutCompat>(
                 "Background",
                 view => new LinearLayoutCompatBackgroundTargetBinding(view)
+            );
+
+            registry.RegisterCustomBindingFactory<TextView>(
+                "Bold",
+                view => new TextViewBoldTargetBinding(view)
+            );
+
+            registry.RegisterCustomBindingFactory<TextView>(
+                "FormattedText",
+                view => new TextViewFormattedTextTargetBinding(view)
+            );
+
+            registry.RegisterCustomBindingFactory<Button>(
+                "Text",
+                view => new ButtonTextTargetBinding(view)
+            );
+
+            registry.RegisterCustomBindingFactory<ConstraintLayout>(
+                "Background",
+                view => new ConstraintLayoutBackgroundTargetBinding(view)
+            );
+
+            registry.RegisterCustomBindingFactory<ImageView>(
+                "Background",
+                view => new ImageViewBackgroundTargetBinding(view)
+            );
+
+            registry.RegisterCustomBindingFactory<LinearLayout>(
+                "Background",
+                view => new LinearLayoutBackgroundTargetBinding(view)
             );
         }
 

@@ -5,6 +5,7 @@ using Android.Views;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.DroidX.RecyclerView;
+using MvvmCross.DroidX;
 using Android.Widget;
 using Laundry.Core.Models;
 using Laundry.Core.ViewModels;
@@ -58,7 +59,7 @@ namespace Laundry.Droid.Fragments
                     // Setting the adapter it already holds makes the list discard its views and
                     // bind every row again, so a change in the slot data shows even where no
                     // change notice was raised.
-                    listperiod.SetAdapter(adapter);
+                    listperiod.SetAdapter((AndroidX.RecyclerView.Widget.RecyclerView.Adapter)adapter);
                     break;
             }
         }

@@ -18,20 +18,16 @@ namespace Laundry.Droid.Helpers
         {
             TextView textView = ((TextView)target);
 
-            // True selects the medium font with bold style and false the regular font; a null
-            // value throws in the unboxing.
+            // True selects the medium font with bold style and false the regular font.
             if((bool)value)
                 textView.SetTypeface(ResourcesCompat.GetFont(Application.Context, Resource.Font.Obviously_Medium), TypefaceStyle.Bold);
             else
                 textView.SetTypeface(ResourcesCompat.GetFont(Application.Context, Resource.Font.Obviously_Regular), TypefaceStyle.Normal);
         }
 
-        /// <summary>
-        /// Reports string although the value is read as a bool.
-        /// </summary>
         public override Type TargetType
         {
-            get { return typeof(string); }
+            get { return typeof(bool); }
         }
     }
 }

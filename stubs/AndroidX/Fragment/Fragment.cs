@@ -277,9 +277,22 @@ namespace AndroidX.Fragment.App
             return true;
         }
 
-        internal int Execute(FragmentTransaction transaction)
+        /// <summary>Queues the transaction on the looper, in order with the pops; its back stack id is known at once.</summary>
+        internal int Commit(FragmentTransaction transaction)
         {
-            foreach (var op in transaction.Ops)
+            if (transaction.AddedToBackStack)
+                transaction.Id = nextId++;
+            new Handler(Looper.MainLooper).Post(() => Execute(transaction));
+            return transaction.Id;
+        }
+
+        void Execute(FragmentTransaction transaction)
+        {
+            var ops = transaction.Ops;
+            for (int i = 0; i < ops.Count; i++)
+                if (ops[i].Op == FragmentTransaction.Op.Replace)
+                    ops[i] = (ops[i].Op, ops[i].Container, ops[i].Fragment, ops[i].Tag, InContainer(ops[i].Container));
+            foreach (var op in ops)
             {
                 if (op.Op != FragmentTransaction.Op.Add)
                     foreach (var f in op.Removed)
@@ -287,14 +300,11 @@ namespace AndroidX.Fragment.App
                 if (op.Op != FragmentTransaction.Op.Remove)
                     Add(op.Fragment, op.Container, op.Tag);
             }
-            if (!transaction.AddedToBackStack)
-                return -1;
-            transaction.Id = nextId++;
-            backStack.Add(transaction);
-            return transaction.Id;
+            if (transaction.AddedToBackStack)
+                backStack.Add(transaction);
         }
 
-        internal List<Fragment> InContainer(int container) => added.Where(f => f.Id == container && container != 0).ToList();
+        List<Fragment> InContainer(int container) => added.Where(f => f.Id == container && container != 0).ToList();
 
         void Add(Fragment fragment, int container, string tag)
         {
@@ -364,13 +374,6 @@ namespace AndroidX.Fragment.App
 
         public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
 
-        public int Commit()
-        {
-            for (int i = 0; i < Ops.Count; i++)
-                if (Ops[i].Op == Op.Replace)
-                    Ops[i] = (Op.Replace, Ops[i].Container, Ops[i].Fragment, Ops[i].Tag, manager.InContainer(Ops[i].Container));
-            // The back stack id is known only once the transaction runs; it runs at once, on the looper thread.
-            return manager.Execute(this);
-        }
+        public int Commit() => manager.Commit(this);
     }
 }

@@ -1,12 +1,14 @@
 using System.Reflection;
 using System.Threading.Tasks;
 using Android.Content;
+using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Host;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.CardView.Widget;
+using AndroidX.ConstraintLayout.Widget;
 using Firebase.Auth;
 using Laundry.Core.Helpers;
 using Laundry.Droid;
@@ -56,6 +58,7 @@ namespace Laundry.Tests.Droid
             var card = new CardView(context);
             var bar = new ProgressBar(context);
             var layout = new LinearLayoutCompat(context);
+            var (text, button) = (new TextView(context), new Button(context));
 
             Device.Looper.Run(() =>
             {
@@ -63,12 +66,19 @@ namespace Laundry.Tests.Droid
                 Set<ProgressBarMaxTargetBinding>(bar, "Max", 10);
                 Set<ProgressBarProgressTargetBinding>(bar, "Progress", 7);
                 Set<LinearLayoutCompatBackgroundTargetBinding>(layout, "Background", Resource.Color.red);
+                Set<TextViewBoldTargetBinding>(text, "Bold", true);
+                Set<TextViewFormattedTextTargetBinding>(text, "FormattedText", "<b>Oi</b>");
+                Set<ButtonTextTargetBinding>(button, "Text", "Ok");
+                Set<ConstraintLayoutBackgroundTargetBinding>(new ConstraintLayout(context), "Background", Resource.Color.red);
+                Set<ImageViewBackgroundTargetBinding>(new ImageView(context), "Background", Resource.Color.red);
+                Set<LinearLayoutBackgroundTargetBinding>(new LinearLayout(context), "Background", Resource.Color.red);
             });
 
             Assert.IsType<FirebaseToken>(Mvx.IoCProvider.Resolve<IFirebaseToken>());
             Assert.Equal(unchecked((int)0xFF1B3C87), card.CardBackgroundColor.DefaultColor);
             Assert.Equal((10, 7), (bar.Max, bar.Progress));
             Assert.Equal(unchecked((int)0xFFE53935), ((ColorDrawable)layout.Background).Color.ToArgb());
+            Assert.Equal((TypefaceStyle.Bold, "Oi", "Ok"), (text.TypefaceStyle, text.Text, button.Text));
         }
 
         [Fact]
