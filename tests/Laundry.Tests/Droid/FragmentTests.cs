@@ -13,6 +13,7 @@ using Laundry.Core.ViewModels;
 using Laundry.Droid;
 using Laundry.Droid.Views;
 using Laundry.Tests.Api;
+using Laundry.Tests.Screens;
 using MvvmCross;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
@@ -22,27 +23,9 @@ using Xunit;
 namespace Laundry.Tests.Droid
 {
     // The sheets and fragments over the launched app, their view models loading from the API stand-in.
-    public class FragmentTests : IClassFixture<ApiServer>, IDisposable
+    public class FragmentTests : ScreenTest
     {
-        public FragmentTests(ApiServer server)
-        {
-            Environment.SetEnvironmentVariable("LAUNDRY_API_URL", server.App.Urls.First() + "/");
-            SecureStorage.SetAsync(Constants.Session.TokenName, Guid.NewGuid().ToString());
-            Device.Launch(typeof(Setup).Assembly);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("LAUNDRY_API_URL", null);
-            SecureStorage.Remove(Constants.Session.TokenName);
-        }
-
-        // Navigates as a command does (async void: the looper waits for it).
-        static void Open(Func<IMvxNavigationService, Task> navigate)
-        {
-            Device.Looper.Run(async () => await navigate(Mvx.IoCProvider.Resolve<IMvxNavigationService>()));
-            Device.Wait();
-        }
+        public FragmentTests(ApiServer server) : base(server) { }
 
         public static TheoryData<Func<IMvxNavigationService, Task>, string, string> Fragments => new TheoryData<Func<IMvxNavigationService, Task>, string, string>
         {
