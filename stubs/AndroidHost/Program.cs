@@ -2,7 +2,9 @@
 // activity on the host stand-in, prints SHOW/TOAST/DIALOG/WEB lines as they happen and runs one
 // command per line from stdin (screen, tap, type, check, item, dialog, back, wait).
 using System;
+using System.Collections.Concurrent;
 using System.Reflection;
+using System.Threading;
 using Android.Host;
 
 namespace AndroidHost
@@ -13,11 +15,22 @@ namespace AndroidHost
         {
             Device.Printed += Console.WriteLine;
             Device.Launch(Assembly.Load("Laundry.Droid"));
-            string line;
-            while (Device.Foreground != null && (line = Console.ReadLine()) != null)
+            // Input is read aside so the main looper keeps running between commands, as on a phone.
+            var lines = new BlockingCollection<string>();
+            new Thread(() =>
+            {
+                string read;
+                while ((read = Console.ReadLine()) != null)
+                    lines.Add(read);
+                lines.CompleteAdding();
+            }) { IsBackground = true }.Start();
+            while (Device.Foreground != null && !lines.IsCompleted)
             {
                 try
                 {
+                    Device.Looper.RunPending();
+                    if (!lines.TryTake(out var line, 20))
+                        continue;
                     var text = Device.Execute(line);
                     if (text != null)
                         Console.WriteLine(text);
