@@ -48,7 +48,7 @@ namespace Laundry.Core.Models
         /// </summary>
         public async Task Init()
         {
-            var token = await SecureStorage.GetAsync(Constants.Session.TokenName);
+            var token = await SecureStorage.GetAsync(Constants.Session.TokenName).ConfigureAwait(false);
             HttpClient.DefaultRequestHeaders.Authorization = string.IsNullOrEmpty(token) ? null : new AuthenticationHeaderValue("Bearer", token);
         }
 
@@ -81,13 +81,18 @@ namespace Laundry.Core.Models
                 using var response = await HttpClient.SendAsync(request);
                 if (!response.IsSuccessStatusCode)
                 {
-                    HttpStatus = response.StatusCode switch { HttpStatusCode.Conflict => RequestReturn.AlreadyExists, HttpStatusCode.BadRequest => RequestReturn.Conflict, _ => RequestReturn.ApiError };
+                    HttpStatus = response.StatusCode switch
+                    {
+                        HttpStatusCode.Conflict => RequestReturn.AlreadyExists,
+                        HttpStatusCode.BadRequest => RequestReturn.Conflict,
+                        _ => RequestReturn.ApiError
+                    };
                     return null;
                 }
                 HttpStatus = RequestReturn.Success;
                 return await response.Content.ReadAsStringAsync();
             }
-            catch (HttpRequestException)
+            catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
             {
                 HttpStatus = RequestReturn.ConnectionError;
                 return null;

@@ -97,7 +97,7 @@ namespace Laundry.Droid {
 			public const int text_date_collect = 2131887110;
 		}
 		public partial class Style {
-			public const int CustomBottomSheetDialogTheme = 2132017152;
+			public const int CustomBottomSheetDialogTheme = 2131951616;
 		}
 	}
 }

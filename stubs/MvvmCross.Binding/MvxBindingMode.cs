@@ -5,8 +5,6 @@ namespace MvvmCross.Binding
     {
         Default,
         TwoWay,
-        OneWay,
-        OneTime,
-        OneWayToSource
+        OneWay
     }
 }

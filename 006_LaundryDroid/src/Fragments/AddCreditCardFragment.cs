@@ -146,7 +146,7 @@ namespace Laundry.Droid.Fragments
                 try
                 {
                     // The card counts as valid through its expiry month: the 1st of the month after
-                    // MM/2000+YY must be later than now, so "05/30" is valid until 1 June 2030. A month outside 1..12
+                    // it is compared with now, so "05/30" is valid until 1 June 2030. A month outside 1..12
                     // makes the DateTime constructor throw, which the catch turns red.
                     if (new DateTime(2000 + Convert.ToInt16(numbers[1]), Convert.ToInt16(numbers[0]), 1).AddMonths(1) > DateTime.Now)
                     {

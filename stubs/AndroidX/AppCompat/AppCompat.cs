@@ -122,8 +122,8 @@ namespace AndroidX.Core.Content.Resources
 {
     public static class ResourcesCompat
     {
-        /// <summary>The font resource as a typeface named after it (fonts are not drawn here).</summary>
+        /// <summary>A typeface for the font resource (fonts are not drawn here).</summary>
         public static Typeface GetFont(Context context, int id) =>
-            context.Resources.GetResourceTypeName(id) == "font" ? new Typeface(context.Resources.GetResourceEntryName(id)) : throw new Android.Content.Res.Resources.NotFoundException($"Resource ID #0x{id:x} is not a font");
+            context.Resources.GetResourceTypeName(id) == "font" ? new Typeface() : throw new Android.Content.Res.Resources.NotFoundException($"Resource ID #0x{id:x} is not a font");
     }
 }

@@ -80,8 +80,6 @@ namespace AndroidX.Fragment.App
 
         public LayoutInflater LayoutInflater { get; private set; }
 
-        public virtual void OnAttach(Context context) { }
-
         public virtual void OnCreate(Bundle savedInstanceState) { }
 
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -100,8 +98,6 @@ namespace AndroidX.Fragment.App
 
         public virtual void OnDestroy() { }
 
-        public virtual void OnDetach() { }
-
         public virtual void OnConfigurationChanged(Configuration newConfig) { }
 
         internal virtual LayoutInflater OnGetLayoutInflater(Bundle savedInstanceState) => Activity.LayoutInflater;
@@ -116,7 +112,6 @@ namespace AndroidX.Fragment.App
                 switch (++state)
                 {
                     case Created:
-                        OnAttach(Activity);
                         OnCreate(null);
                         break;
                     case ViewCreated:
@@ -154,7 +149,6 @@ namespace AndroidX.Fragment.App
                         break;
                     case Created:
                         OnDestroy();
-                        OnDetach();
                         break;
                 }
             }
@@ -371,8 +365,6 @@ namespace AndroidX.Fragment.App
             AddedToBackStack = true;
             return this;
         }
-
-        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
 
         public int Commit() => manager.Commit(this);
     }

@@ -67,11 +67,10 @@ namespace Google.Android.Material.Navigation
 
 namespace Google.Android.Material.BottomNavigation
 {
+    // StartView imports this namespace and uses nothing in it.
     public class BottomNavigationView : FrameLayout
     {
         public BottomNavigationView(Context context) : base(context) { }
-
-        public BottomNavigationView(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 }
 

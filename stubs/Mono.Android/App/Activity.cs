@@ -23,6 +23,7 @@ namespace Android.App
         public string Theme { get; set; }
     }
 
+    [Register("android/app/Application", DoNotGenerateAcw = true)]
     public class Application : ContextWrapper
     {
         public Application() : base(null) { }
@@ -77,8 +78,6 @@ namespace Android.App
 
         protected virtual void OnStart() { }
 
-        protected virtual void OnRestart() { }
-
         protected virtual void OnResume() { }
 
         protected virtual void OnPause() { }
@@ -111,10 +110,8 @@ namespace Android.App
             LifecycleState = State.Created;
         }
 
-        internal void PerformStart(bool restart)
+        internal void PerformStart()
         {
-            if (restart)
-                OnRestart();
             OnStart();
             LifecycleState = State.Started;
         }

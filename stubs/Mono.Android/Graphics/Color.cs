@@ -33,10 +33,6 @@ namespace Android.Graphics
 
     public class Typeface : Java.Lang.Object
     {
-        public Typeface(string familyName) { FamilyName = familyName; }
-
-        /// <summary>The font resource the typeface was loaded from.</summary>
-        public string FamilyName { get; }
     }
 }
 

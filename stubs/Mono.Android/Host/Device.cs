@@ -72,7 +72,7 @@ namespace Android.Host
             activity.PerformCreate(null);
             if (!activity.IsFinishing)
             {
-                activity.PerformStart(false);
+                activity.PerformStart();
                 Resume(activity);
             }
             if (previous != null)
@@ -99,7 +99,7 @@ namespace Android.Host
             activities.Remove(activity);
             if (resumed && Foreground is Activity next)
             {
-                next.PerformStart(true);
+                next.PerformStart();
                 Resume(next);
             }
             if (activity.LifecycleState != Activity.State.Stopped)

@@ -18,7 +18,7 @@ namespace Android.OS
 
         Looper() { SynchronizationContext = new LooperSynchronizationContext(this); }
 
-        public SynchronizationContext SynchronizationContext { get; }
+        public SynchronizationContext SynchronizationContext { get; private set; }
 
         internal long Now => clock.ElapsedMilliseconds;
 
@@ -31,10 +31,13 @@ namespace Android.OS
             }
         }
 
-        /// <summary>Drops every queued message (a new launch starts with an empty queue).</summary>
+        /// <summary>
+        /// Drops every queued message and starts a new context: a new launch starts with an empty queue, and
+        /// posts and operations of the old context are ignored.
+        /// </summary>
         public void Clear()
         {
-            lock (queue) { queue.Clear(); operations = 0; }
+            lock (queue) { queue.Clear(); operations = 0; SynchronizationContext = new LooperSynchronizationContext(this); }
         }
 
         /// <summary>Runs the messages that are due now, including those they post; true if any ran.</summary>
@@ -65,6 +68,7 @@ namespace Android.OS
                         Monitor.Wait(queue, TimeSpan.FromMilliseconds(wait));
                 }
             }
+            throw new TimeoutException($"The main looper was not idle within {timeoutMillis} ms");
         }
 
         long NextDue()
@@ -113,27 +117,19 @@ namespace Android.OS
 
             public LooperSynchronizationContext(Looper looper) { this.looper = looper; }
 
-            public override void Post(SendOrPostCallback d, object state) => looper.Post(() => d(state), 0);
+            bool Live => looper.SynchronizationContext == this;
 
-            public override void Send(SendOrPostCallback d, object state)
+            public override void Post(SendOrPostCallback d, object state)
             {
-                if (Current == this) d(state);
-                else
-                {
-                    using var done = new ManualResetEventSlim();
-                    looper.Post(() => { try { d(state); } finally { done.Set(); } }, 0);
-                    done.Wait();
-                }
+                lock (looper.queue) if (Live) looper.Post(() => d(state), 0);
             }
 
-            public override void OperationStarted() { lock (looper.queue) looper.operations++; }
+            public override void OperationStarted() { lock (looper.queue) if (Live) looper.operations++; }
 
             public override void OperationCompleted()
             {
-                lock (looper.queue) { looper.operations--; Monitor.PulseAll(looper.queue); }
+                lock (looper.queue) if (Live) { looper.operations--; Monitor.PulseAll(looper.queue); }
             }
-
-            public override SynchronizationContext CreateCopy() => this;
         }
     }
 

@@ -38,26 +38,11 @@ namespace Android.Text
 
         public SpannedString(string text) { this.text = text; }
 
-        public char CharAt(int index) => text[index];
-
-        public int Length() => text.Length;
-
-        public ICharSequence SubSequenceFormatted(int start, int end) => new SpannedString(text.Substring(start, end - start));
-
         public override string ToString() => text;
     }
 
     public interface IEditable : ICharSequence
     {
-        IEditable Append(string text);
-
-        IEditable Insert(int where, string text);
-
-        IEditable Replace(int start, int end, string text);
-
-        IEditable Delete(int start, int end);
-
-        void Clear();
     }
 
     public interface ITextWatcher : IJavaObject

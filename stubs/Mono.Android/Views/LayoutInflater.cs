@@ -45,8 +45,6 @@ namespace Android.Views
 
         View CreateTree(XElement element, ViewGroup parent)
         {
-            if (element.Name.LocalName == "include")
-                return Inflate(Context.Resources.ResolveReference((string)element.Attribute("layout")), parent, false);
             var attrs = new XmlAttributeSet(element);
             var view = Factory2?.OnCreateView(parent, element.Name.LocalName, Context, attrs) ?? CreateView(element.Name.LocalName, attrs);
             foreach (var child in element.Elements())

@@ -175,7 +175,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)
@@ -208,22 +207,9 @@ namespace Android.Views
 
             public MarginLayoutParams(Context c, IAttributeSet attrs) : base(c, attrs)
             {
-                int Margin(string name)
-                {
-                    var value = attrs.GetAttributeValue(LayoutInflater.AndroidNs, name) ?? attrs.GetAttributeValue(LayoutInflater.AndroidNs, "layout_margin");
-                    return value == null ? 0 : c.Resources.ParseDimension(value);
-                }
-                LeftMargin = Margin("layout_marginStart");
-                TopMargin = Margin("layout_marginTop");
-                RightMargin = Margin("layout_marginEnd");
-                BottomMargin = Margin("layout_marginBottom");
+                var value = attrs.GetAttributeValue(LayoutInflater.AndroidNs, "layout_marginBottom") ?? attrs.GetAttributeValue(LayoutInflater.AndroidNs, "layout_margin");
+                BottomMargin = value == null ? 0 : c.Resources.ParseDimension(value);
             }
-
-            public int LeftMargin { get; set; }
-
-            public int TopMargin { get; set; }
-
-            public int RightMargin { get; set; }
 
             public int BottomMargin { get; set; }
         }

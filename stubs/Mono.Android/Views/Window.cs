@@ -11,18 +11,12 @@ namespace Android.Views
     [Flags]
     public enum WindowManagerFlags
     {
-        KeepScreenOn = 0x80,
-        Fullscreen = 0x400,
-        TranslucentStatus = 0x4000000,
         TranslucentNavigation = 0x8000000,
-        DrawsSystemBarBackgrounds = unchecked((int)0x80000000),
     }
 
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
-        AdjustUnspecified = 0,
         AdjustResize = 0x10,
         AdjustPan = 0x20,
     }
@@ -94,15 +88,11 @@ namespace Android.Views.InputMethods
     public enum HideSoftInputFlags
     {
         None = 0,
-        ImplicitOnly = 1,
-        NotAlways = 2,
     }
 
     public enum ShowFlags
     {
-        None = 0,
         Implicit = 1,
-        Forced = 2,
     }
 
     public class InputMethodManager : Java.Lang.Object

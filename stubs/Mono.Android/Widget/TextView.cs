@@ -48,8 +48,6 @@ namespace Android.Widget
 
         public int CurrentTextColor { get; private set; } = unchecked((int)0xFF000000);
 
-        public Typeface Typeface { get; private set; }
-
         public TypefaceStyle TypefaceStyle { get; private set; }
 
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
@@ -60,24 +58,17 @@ namespace Android.Widget
 
         public void SetTextColor(Color color) => CurrentTextColor = color.ToArgb();
 
-        public void SetTypeface(Typeface tf, TypefaceStyle style)
-        {
-            Typeface = tf;
-            TypefaceStyle = style;
-        }
+        public void SetTypeface(Typeface tf, TypefaceStyle style) => TypefaceStyle = style;
 
         public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
 
-        public void RemoveTextChangedListener(ITextWatcher watcher) => watchers.Remove(watcher);
-
         /// <summary>Replaces text[start..end) with <paramref name="replacement"/>, telling watchers before, on and after.</summary>
-        internal void ChangeText(int start, int end, string replacement)
+        void ChangeText(int start, int end, string replacement)
         {
             var old = new SpannedString(text);
             foreach (var w in watchers.ToArray())
                 w.BeforeTextChanged(old, start, end - start, replacement.Length);
             text = text.Substring(0, start) + replacement + text.Substring(end);
-            OnTextChanged(start, end - start, replacement.Length);
             foreach (var w in watchers.ToArray())
                 w.OnTextChanged(new SpannedString(text), start, end - start, replacement.Length);
             var editable = new Editable(this);
@@ -86,8 +77,6 @@ namespace Android.Widget
             AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(editable));
         }
 
-        protected virtual void OnTextChanged(int start, int lengthBefore, int lengthAfter) { }
-
         public sealed class BufferType : Java.Lang.Object
         {
             BufferType() { }
@@ -95,32 +84,12 @@ namespace Android.Widget
             public static BufferType Normal { get; } = new BufferType();
         }
 
-        /// <summary>The editable text of the view: each change goes through the view.</summary>
+        /// <summary>The editable text of the view: it reads as the view's current text.</summary>
         sealed class Editable : Java.Lang.Object, IEditable
         {
             readonly TextView view;
 
             public Editable(TextView view) { this.view = view; }
-
-            public char CharAt(int index) => view.text[index];
-
-            public int Length() => view.text.Length;
-
-            public ICharSequence SubSequenceFormatted(int start, int end) => new SpannedString(view.text.Substring(start, end - start));
-
-            public IEditable Append(string text) => Replace(view.text.Length, view.text.Length, text);
-
-            public IEditable Insert(int where, string text) => Replace(where, where, text);
-
-            public IEditable Replace(int start, int end, string text)
-            {
-                view.ChangeText(start, end, text);
-                return this;
-            }
-
-            public IEditable Delete(int start, int end) => Replace(start, end, "");
-
-            public void Clear() => Replace(0, view.text.Length, "");
 
             public override string ToString() => view.text;
         }
@@ -132,16 +101,12 @@ namespace Android.Widget
 
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public int SelectionStart { get; private set; }
-
+        /// <summary>Moves the cursor: the headless host keeps no cursor, but an index past the text throws as on a device.</summary>
         public void SetSelection(int index)
         {
             if (index < 0 || index > Text.Length)
                 throw new IndexOutOfRangeException($"setSelection({index}) out of bounds (length {Text.Length})");
-            SelectionStart = index;
         }
-
-        protected override void OnTextChanged(int start, int lengthBefore, int lengthAfter) => SelectionStart = start + lengthAfter;
     }
 
     public class Button : TextView

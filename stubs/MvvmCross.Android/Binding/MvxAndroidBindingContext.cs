@@ -74,14 +74,12 @@ namespace MvvmCross.Platforms.Android.Binding
 {
     public static class MvxAndroidBindingBuilder
     {
-        /// <summary>The default Android target bindings: Text, Click, Checked, Visible and Visibility.</summary>
+        /// <summary>The default Android target bindings: Text, Click and Checked.</summary>
         public static void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry)
         {
             registry.RegisterCustomBindingFactory<TextView>("Text", view => new MvxTextViewTextTargetBinding(view));
             registry.RegisterCustomBindingFactory<View>("Click", view => new MvxViewClickBinding(view));
             registry.RegisterCustomBindingFactory<CompoundButton>("Checked", view => new MvxCompoundButtonCheckedTargetBinding(view));
-            registry.RegisterCustomBindingFactory<View>("Visible", view => new MvxViewVisibleBinding(view));
-            registry.RegisterCustomBindingFactory<View>("Visibility", view => new MvxViewVisibleBinding(view));
         }
     }
 }

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using MvvmCross.Binding;
 using MvvmCross.Binding.Bindings.Target;
-using MvvmCross.Commands;
 
 namespace MvvmCross.Platforms.Android.Binding.Target
 {
@@ -82,16 +81,7 @@ namespace MvvmCross.Platforms.Android.Binding.Target
         void OnClick(object sender, EventArgs e)
         {
             if (command != null && command.CanExecute(null))
-                Run(command, null);
-        }
-
-        /// <summary>Runs a command as an async-void operation of the looper, so waiting for idle includes it.</summary>
-        internal static async void Run(ICommand command, object parameter)
-        {
-            if (command is IMvxAsyncCommand asyncCommand)
-                await asyncCommand.ExecuteAsync(parameter);
-            else
-                command.Execute(parameter);
+                command.Execute(null);
         }
 
         protected override void Dispose(bool isDisposing)
@@ -117,16 +107,5 @@ namespace MvvmCross.Platforms.Android.Binding.Target
         void OnCheckedChange(object sender, CompoundButton.CheckedChangeEventArgs e) => FireValueChanged(e.IsChecked);
 
         protected override void Dispose(bool isDisposing) => ((CompoundButton)Target).CheckedChange -= OnCheckedChange;
-    }
-
-    /// <summary>Visible/Visibility: true or ViewStates.Visible shows the view; false, null or Gone hide it (Gone).</summary>
-    public class MvxViewVisibleBinding : MvxAndroidTargetBinding
-    {
-        public MvxViewVisibleBinding(View target) : base(target) { }
-
-        public override Type TargetType => typeof(object);
-
-        protected override void SetValueImpl(object target, object value) =>
-            ((View)target).Visibility = value is ViewStates state ? state : value is true ? ViewStates.Visible : ViewStates.Gone;
     }
 }

@@ -7,7 +7,6 @@ using System.Reflection;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.IoC;
-using MvvmCross.Logging;
 using MvvmCross.Navigation;
 using MvvmCross.Platforms.Android.Binding;
 using MvvmCross.Platforms.Android.Presenters;
@@ -35,8 +34,6 @@ namespace MvvmCross.Platforms.Android.Core
 
         protected virtual void InitializeFirstChance(IMvxIoCProvider iocProvider) { }
 
-        protected virtual void InitializeLastChance(IMvxIoCProvider iocProvider) { }
-
         protected virtual void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry) => MvxAndroidBindingBuilder.FillTargetFactories(registry);
 
         protected virtual IMvxAndroidViewPresenter CreateViewPresenter() => new MvxAndroidViewPresenter(AndroidViewAssemblies);
@@ -56,10 +53,7 @@ namespace MvvmCross.Platforms.Android.Core
             var ioc = MvxIoCProvider.Initialize();
             var logFactory = CreateLogFactory();
             if (logFactory != null)
-            {
                 ioc.RegisterSingleton(logFactory);
-                MvxLogHost.Default = logFactory.CreateLogger("Default");
-            }
             var logProvider = CreateLogProvider();
             if (logProvider != null)
                 ioc.RegisterSingleton(logProvider);
@@ -79,8 +73,6 @@ namespace MvvmCross.Platforms.Android.Core
             var registry = new MvxTargetBindingFactoryRegistry();
             FillTargetFactories(registry);
             ioc.RegisterSingleton<IMvxTargetBindingFactoryRegistry>(registry);
-            InitializeLastChance(ioc);
-            MvxLogHost.Default?.LogInformation("Setup done: {App}", app.GetType().FullName);
         }
     }
 
@@ -92,8 +84,8 @@ namespace MvvmCross.Platforms.Android.Core
 
 namespace MvvmCross.Logging
 {
+    // The app's files import this namespace and call nothing in it.
     public static class MvxLogHost
     {
-        public static ILogger Default { get; set; }
     }
 }

@@ -2,7 +2,6 @@
 // MvvmCross.DroidX.MvxSwipeRefreshLayout: items come from ItemsSource, each item view is inflated
 // from local:MvxItemTemplate and bound with the item as its DataContext; a tap runs ItemClick.
 // The refresh layout keeps its RefreshCommand (the host has no pull gesture to run it).
-using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Linq;
@@ -12,7 +11,6 @@ using Android.Util;
 using Android.Views;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
-using MvvmCross.Platforms.Android.Binding.Target;
 
 namespace MvvmCross.DroidX.RecyclerView
 {
@@ -49,8 +47,6 @@ namespace MvvmCross.DroidX.RecyclerView
 
         public ICommand ItemClick { get; set; }
 
-        internal event EventHandler<object> ItemClicked;
-
         void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => NotifyDataSetChanged();
 
         public override int ItemCount => itemsSource?.Cast<object>().Count() ?? 0;
@@ -64,9 +60,8 @@ namespace MvvmCross.DroidX.RecyclerView
             holder.ItemView.Click += (s, e) =>
             {
                 var item = holder.DataContext;
-                ItemClicked?.Invoke(this, item);
                 if (ItemClick?.CanExecute(item) == true)
-                    MvxViewClickBinding.Run(ItemClick, item);
+                    ItemClick.Execute(item);
             };
             return holder;
         }
@@ -93,14 +88,10 @@ namespace MvvmCross.DroidX.RecyclerView
 
     public class MvxRecyclerView : AndroidX.RecyclerView.Widget.RecyclerView
     {
-        object selectedItem;
-
         public MvxRecyclerView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             var template = attrs.GetAttributeValue(LayoutInflater.AppNs, "MvxItemTemplate");
-            var adapter = new MvxRecyclerAdapter { ItemTemplateId = template == null ? 0 : context.Resources.ResolveReference(template) };
-            adapter.ItemClicked += (s, item) => SelectedItem = item;
-            SetAdapter(adapter);
+            SetAdapter(new MvxRecyclerAdapter { ItemTemplateId = template == null ? 0 : context.Resources.ResolveReference(template) });
         }
 
         public new IMvxRecyclerAdapter Adapter
@@ -120,19 +111,6 @@ namespace MvvmCross.DroidX.RecyclerView
             get => Adapter.ItemClick;
             set => Adapter.ItemClick = value;
         }
-
-        /// <summary>The item last tapped.</summary>
-        public object SelectedItem
-        {
-            get => selectedItem;
-            set
-            {
-                selectedItem = value;
-                SelectedItemChanged?.Invoke(this, EventArgs.Empty);
-            }
-        }
-
-        public event EventHandler SelectedItemChanged;
     }
 }
 

@@ -34,6 +34,9 @@ namespace MvvmCross.Platforms.Android.Presenters
 
         public MvxAndroidViewPresenter(IEnumerable<Assembly> androidViewAssemblies)
         {
+            // A new setup (a new launch) drops the requests of the last one.
+            lock (pending) pending.Clear();
+            waitingForHost.Clear();
             viewTypes = androidViewAssemblies.Distinct().SelectMany(a => a.GetTypes())
                 .Where(t => !t.IsAbstract && (typeof(MvxActivity).IsAssignableFrom(t) || typeof(IMvxFragmentView).IsAssignableFrom(t))).ToList();
         }
@@ -94,7 +97,6 @@ namespace MvvmCross.Platforms.Android.Presenters
             {
                 var host = (FragmentActivity)Device.Foreground;
                 var transaction = host.SupportFragmentManager.BeginTransaction()
-                    .SetCustomAnimations(attribute.EnterAnimation, attribute.ExitAnimation, attribute.PopEnterAnimation, attribute.PopExitAnimation)
                     .Replace(attribute.FragmentContentId, CreateFragment(viewType, viewModel), viewType.Name);
                 if (attribute.AddToBackStack)
                     transaction.AddToBackStack(viewType.Name);
@@ -106,7 +108,7 @@ namespace MvvmCross.Platforms.Android.Presenters
             {
                 // The host activity is shown first; the fragment goes in once it has started and resumed.
                 waitingForHost.Add((attribute.ActivityHostViewModelType, Add));
-                Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate((IMvxViewModel)Mvx.IoCProvider.IoCConstruct(attribute.ActivityHostViewModelType));
+                Await(Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate((IMvxViewModel)Mvx.IoCProvider.IoCConstruct(attribute.ActivityHostViewModelType)));
             }
         }
 
@@ -153,9 +155,12 @@ namespace MvvmCross.Platforms.Android.Presenters
                 return null;
             var viewModel = (IMvxViewModel)Mvx.IoCProvider.IoCConstruct(viewModelType);
             viewModel.Prepare();
-            viewModel.Initialize();
+            Await(viewModel.Initialize());
             return viewModel;
         }
+
+        /// <summary>Awaits <paramref name="task"/> as an async-void operation of the looper: it waits for it, and a fault surfaces there.</summary>
+        static async void Await(Task task) => await task;
     }
 }
 
@@ -182,13 +187,13 @@ namespace MvvmCross.Platforms.Android.Presenters.Attributes
 
         public bool AddToBackStack { get; set; }
 
-        public int EnterAnimation { get; set; } = int.MinValue;
+        public int EnterAnimation { get; set; }
 
-        public int ExitAnimation { get; set; } = int.MinValue;
+        public int ExitAnimation { get; set; }
 
-        public int PopEnterAnimation { get; set; } = int.MinValue;
+        public int PopEnterAnimation { get; set; }
 
-        public int PopExitAnimation { get; set; } = int.MinValue;
+        public int PopExitAnimation { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

@@ -41,32 +41,12 @@ namespace MvvmCross.Platforms.Android.Views
         {
             base.OnCreate(savedInstanceState);
             ViewModel = LoadViewModel();
-            ViewModel?.ViewCreated();
         }
 
         protected override void OnStart()
         {
             base.OnStart();
-            ViewModel?.ViewAppearing();
             MvxAndroidViewPresenter.OnActivityStarted(this);
-        }
-
-        protected override void OnResume()
-        {
-            base.OnResume();
-            ViewModel?.ViewAppeared();
-        }
-
-        protected override void OnPause()
-        {
-            ViewModel?.ViewDisappearing();
-            base.OnPause();
-        }
-
-        protected override void OnStop()
-        {
-            ViewModel?.ViewDisappeared();
-            base.OnStop();
         }
 
         protected override void OnDestroy()

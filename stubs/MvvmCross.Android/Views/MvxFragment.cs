@@ -1,7 +1,6 @@
 // Stand-in for MvvmCross fragments: MvxFragment (MvvmCross.Platforms.Android.Views.Fragments) and
 // MvxBottomSheetDialogFragment (MvvmCross.DroidX.Material), each with its view model, binding
 // context and the view-model lifecycle.
-using Android.OS;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.ViewModels;
@@ -29,36 +28,6 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
                 viewModel = value;
                 BindingContext.DataContext = value;
             }
-        }
-
-        public override void OnCreate(Bundle savedInstanceState)
-        {
-            base.OnCreate(savedInstanceState);
-            ViewModel?.ViewCreated();
-        }
-
-        public override void OnStart()
-        {
-            base.OnStart();
-            ViewModel?.ViewAppearing();
-        }
-
-        public override void OnResume()
-        {
-            base.OnResume();
-            ViewModel?.ViewAppeared();
-        }
-
-        public override void OnPause()
-        {
-            ViewModel?.ViewDisappearing();
-            base.OnPause();
-        }
-
-        public override void OnStop()
-        {
-            ViewModel?.ViewDisappeared();
-            base.OnStop();
         }
 
         public override void OnDestroyView()
@@ -93,36 +62,6 @@ namespace MvvmCross.DroidX.Material
                 viewModel = value;
                 BindingContext.DataContext = value;
             }
-        }
-
-        public override void OnCreate(Bundle savedInstanceState)
-        {
-            base.OnCreate(savedInstanceState);
-            ViewModel?.ViewCreated();
-        }
-
-        public override void OnStart()
-        {
-            base.OnStart();
-            ViewModel?.ViewAppearing();
-        }
-
-        public override void OnResume()
-        {
-            base.OnResume();
-            ViewModel?.ViewAppeared();
-        }
-
-        public override void OnPause()
-        {
-            ViewModel?.ViewDisappearing();
-            base.OnPause();
-        }
-
-        public override void OnStop()
-        {
-            ViewModel?.ViewDisappeared();
-            base.OnStop();
         }
 
         public override void OnDestroyView()

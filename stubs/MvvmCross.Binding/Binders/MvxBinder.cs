@@ -7,8 +7,8 @@ using MvvmCross.Binding.Bindings.Target.Construction;
 
 namespace MvvmCross.Binding.Binders
 {
-    // "Text Prop; Click Command; Checked A.B, Mode=TwoWay": target name, source path (empty or "." is the
-    // DataContext itself), then optional Key=Value options of which Mode is the one known.
+    // "Text Prop; Click Command; Checked A.B": target name, then source path (empty or "." is the DataContext
+    // itself); no options are known.
     public class MvxBindingDescriptionParser
     {
         public IEnumerable<MvxBindingDescription> Parse(string text)
@@ -19,14 +19,9 @@ namespace MvvmCross.Binding.Binders
                 var space = part.IndexOfAny(new[] { ' ', '\t', '\r', '\n', ',' });
                 var targetName = space < 0 ? part : part.Substring(0, space);
                 var clauses = (space < 0 ? "" : part.Substring(space)).Split(',');
-                var mode = MvxBindingMode.Default;
-                foreach (var option in clauses.Skip(1).Select(c => c.Split('=')))
-                {
-                    if (option.Length != 2 || option[0].Trim() != "Mode")
-                        throw new FormatException($"Unsupported binding option '{string.Join("=", option).Trim()}' in '{part}'");
-                    mode = Enum.Parse<MvxBindingMode>(option[1].Trim());
-                }
-                descriptions.Add(new MvxBindingDescription(targetName, clauses[0].Trim(), mode));
+                if (clauses.Length > 1)
+                    throw new FormatException($"Unsupported binding option '{clauses[1].Trim()}' in '{part}'");
+                descriptions.Add(new MvxBindingDescription(targetName, clauses[0].Trim()));
             }
             return descriptions;
         }

@@ -25,8 +25,6 @@ namespace MvvmCross.Binding.BindingContext
             return description;
         }
 
-        public MvxFluentBindingDescription<TOwner, TSource> Bind() => Bind(_owner);
-
         public void Apply()
         {
             var context = _owner.BindingContext;
@@ -62,31 +60,21 @@ namespace MvvmCross.Binding.BindingContext
 
         MvxBindingDescription IMvxFluentBindingDescription.Description => new MvxBindingDescription(_targetName, _sourcePath, _mode);
 
-        public MvxFluentBindingDescription<TTarget, TSource> For(Expression<Func<TTarget, object>> targetPropertyPath) => For(Path(targetPropertyPath));
-
-        public MvxFluentBindingDescription<TTarget, TSource> For(string targetPropertyName)
+        public MvxFluentBindingDescription<TTarget, TSource> For(Expression<Func<TTarget, object>> targetPropertyPath)
         {
-            _targetName = targetPropertyName;
+            _targetName = Path(targetPropertyPath);
             return this;
         }
 
-        public MvxFluentBindingDescription<TTarget, TSource> To(Expression<Func<TSource, object>> sourcePropertyPath) => To(Path(sourcePropertyPath));
-
-        public MvxFluentBindingDescription<TTarget, TSource> To(string sourcePropertyPath)
+        public MvxFluentBindingDescription<TTarget, TSource> To(Expression<Func<TSource, object>> sourcePropertyPath)
         {
-            _sourcePath = sourcePropertyPath;
+            _sourcePath = Path(sourcePropertyPath);
             return this;
         }
 
-        public MvxFluentBindingDescription<TTarget, TSource> OneWay() => Mode(MvxBindingMode.OneWay);
-
-        public MvxFluentBindingDescription<TTarget, TSource> TwoWay() => Mode(MvxBindingMode.TwoWay);
-
-        public MvxFluentBindingDescription<TTarget, TSource> OneTime() => Mode(MvxBindingMode.OneTime);
-
-        private MvxFluentBindingDescription<TTarget, TSource> Mode(MvxBindingMode mode)
+        public MvxFluentBindingDescription<TTarget, TSource> OneWay()
         {
-            _mode = mode;
+            _mode = MvxBindingMode.OneWay;
             return this;
         }
 

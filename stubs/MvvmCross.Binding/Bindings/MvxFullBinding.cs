@@ -26,7 +26,7 @@ namespace MvvmCross.Binding.Bindings
     }
 
     // Observes every segment of the path through INotifyPropertyChanged and pushes the value to the target;
-    // for TwoWay/OneWayToSource it writes the target's changes back into the last segment's property.
+    // for TwoWay it writes the target's changes back into the last segment's property.
     internal class MvxFullBinding : IMvxUpdateableBinding
     {
         private readonly IMvxTargetBinding _target;
@@ -60,26 +60,23 @@ namespace MvvmCross.Binding.Bindings
         private void OnSourceChanged()
         {
             Unsubscribe();
-            if (_mode == MvxBindingMode.OneWay || _mode == MvxBindingMode.TwoWay)
+            var item = _dataContext;
+            for (var i = 0; i < _path.Length && item != null; i++)
             {
-                var item = _dataContext;
-                for (var i = 0; i < _path.Length && item != null; i++)
+                if (item is INotifyPropertyChanged notifier)
                 {
-                    if (item is INotifyPropertyChanged notifier)
+                    var name = _path[i];
+                    PropertyChangedEventHandler handler = (s, e) =>
                     {
-                        var name = _path[i];
-                        PropertyChangedEventHandler handler = (s, e) =>
-                        {
-                            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == name)
-                                OnSourceChanged();
-                        };
-                        notifier.PropertyChanged += handler;
-                        _unsubscribes.Add(() => notifier.PropertyChanged -= handler);
-                    }
-                    item = MvxBindingHelpers.Property(item.GetType(), _path[i])?.GetValue(item);
+                        if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == name)
+                            OnSourceChanged();
+                    };
+                    notifier.PropertyChanged += handler;
+                    _unsubscribes.Add(() => notifier.PropertyChanged -= handler);
                 }
+                item = MvxBindingHelpers.Property(item.GetType(), _path[i])?.GetValue(item);
             }
-            if (_dataContext != null && _mode != MvxBindingMode.OneWayToSource)
+            if (_dataContext != null)
                 UpdateTarget();
         }
 
@@ -122,7 +119,7 @@ namespace MvvmCross.Binding.Bindings
 
         private void OnTargetValueChanged(object sender, MvxTargetChangedEventArgs e)
         {
-            if (_updatingTarget || _path.Length == 0 || (_mode != MvxBindingMode.TwoWay && _mode != MvxBindingMode.OneWayToSource))
+            if (_updatingTarget || _path.Length == 0 || _mode != MvxBindingMode.TwoWay)
                 return;
             var owner = LastOwner();
             var property = owner == null ? null : MvxBindingHelpers.Property(owner.GetType(), _path[_path.Length - 1]);

@@ -1,4 +1,4 @@
-// Stand-in for MvvmCross.Commands: IMvxAsyncCommand, MvxAsyncCommand and MvxAsyncCommand<T>.
+// Stand-in for MvvmCross.Commands: IMvxAsyncCommand(<T>), MvxAsyncCommand and MvxAsyncCommand<T>.
 using System;
 using System.Threading.Tasks;
 
@@ -9,27 +9,25 @@ namespace MvvmCross.Commands
         Task ExecuteAsync(object parameter = null);
     }
 
+    public interface IMvxAsyncCommand<T> : IMvxCommand
+    {
+    }
+
     public abstract class MvxAsyncCommandBase : MvxCommandBase
     {
-        private readonly bool _allowConcurrentExecutions;
         private int _running;
-
-        protected MvxAsyncCommandBase(bool allowConcurrentExecutions)
-        {
-            _allowConcurrentExecutions = allowConcurrentExecutions;
-        }
 
         public bool IsRunning => _running > 0;
 
         public bool CanExecute() => CanExecute(null);
 
-        public bool CanExecute(object parameter) => (_allowConcurrentExecutions || !IsRunning) && CanExecuteImpl(parameter);
+        public bool CanExecute(object parameter) => !IsRunning && CanExecuteImpl(parameter);
 
         public void Execute() => Execute(null);
 
-        public void Execute(object parameter)
+        public async void Execute(object parameter)
         {
-            _ = ExecuteAsync(parameter);
+            await ExecuteAsync(parameter);
         }
 
         public async Task ExecuteAsync(object parameter = null)
@@ -59,8 +57,7 @@ namespace MvvmCross.Commands
         private readonly Func<Task> _execute;
         private readonly Func<bool> _canExecute;
 
-        public MvxAsyncCommand(Func<Task> execute, Func<bool> canExecute = null, bool allowConcurrentExecutions = false)
-            : base(allowConcurrentExecutions)
+        public MvxAsyncCommand(Func<Task> execute, Func<bool> canExecute = null)
         {
             _execute = execute;
             _canExecute = canExecute;
@@ -71,13 +68,12 @@ namespace MvvmCross.Commands
         protected override Task ExecuteImpl(object parameter) => _execute();
     }
 
-    public class MvxAsyncCommand<T> : MvxAsyncCommandBase, IMvxAsyncCommand
+    public class MvxAsyncCommand<T> : MvxAsyncCommandBase, IMvxAsyncCommand<T>
     {
         private readonly Func<T, Task> _execute;
         private readonly Func<T, bool> _canExecute;
 
-        public MvxAsyncCommand(Func<T, Task> execute, Func<T, bool> canExecute = null, bool allowConcurrentExecutions = false)
-            : base(allowConcurrentExecutions)
+        public MvxAsyncCommand(Func<T, Task> execute, Func<T, bool> canExecute = null)
         {
             _execute = execute;
             _canExecute = canExecute;

@@ -1,4 +1,4 @@
-// Stand-in for MvvmCross.IoC.MvxIoCProvider: a container of singletons, lazy singletons and types.
+// Stand-in for MvvmCross.IoC.MvxIoCProvider: a container of singletons and lazy singletons.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,11 +28,6 @@ namespace MvvmCross.IoC
             Set(typeof(TInterface), () => instance.Value);
         }
 
-        public void RegisterType<TFrom, TTo>() where TFrom : class where TTo : class, TFrom
-        {
-            Set(typeof(TFrom), () => IoCConstruct(typeof(TTo)));
-        }
-
         public T Resolve<T>() where T : class => (T)Resolve(typeof(T));
 
         public object Resolve(Type type)
@@ -41,14 +36,6 @@ namespace MvvmCross.IoC
                 return resolver();
             throw new InvalidOperationException($"No registration for {type.FullName}");
         }
-
-        public bool TryResolve<T>(out T resolved) where T : class
-        {
-            resolved = TryGet(typeof(T), out var resolver) ? (T)resolver() : null;
-            return resolved != null;
-        }
-
-        public bool CanResolve<T>() where T : class => TryGet(typeof(T), out _);
 
         public T IoCConstruct<T>() where T : class => (T)IoCConstruct(typeof(T));
 

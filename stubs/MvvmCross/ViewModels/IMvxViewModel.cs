@@ -7,11 +7,6 @@ namespace MvvmCross.ViewModels
     {
         void Prepare();
         Task Initialize();
-        void ViewCreated();
-        void ViewAppearing();
-        void ViewAppeared();
-        void ViewDisappearing();
-        void ViewDisappeared();
         void ViewDestroy(bool viewFinishing = true);
     }
 

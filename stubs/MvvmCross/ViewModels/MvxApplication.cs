@@ -7,29 +7,17 @@ namespace MvvmCross.ViewModels
     public interface IMvxApplication
     {
         void Initialize();
-        void Startup();
     }
 
     public interface IMvxAppStart
     {
         void Start(object hint = null);
-        bool IsStarted { get; }
     }
 
     public abstract class MvxApplication : IMvxApplication
     {
         public virtual void Initialize()
         {
-        }
-
-        public virtual void Startup()
-        {
-        }
-
-        protected void RegisterAppStart<TViewModel>() where TViewModel : IMvxViewModel
-        {
-            Mvx.IoCProvider.RegisterSingleton<IMvxAppStart>(() =>
-                new MvxAppStart<TViewModel>(this, Mvx.IoCProvider.Resolve<IMvxNavigationService>()));
         }
 
         protected void RegisterAppStart(IMvxAppStart appStart)
@@ -42,24 +30,12 @@ namespace MvvmCross.ViewModels
     {
         public MvxAppStart(IMvxApplication application, IMvxNavigationService navigationService)
         {
-            Application = application;
             NavigationService = navigationService;
         }
 
-        protected IMvxApplication Application { get; }
-
         protected IMvxNavigationService NavigationService { get; }
 
-        public bool IsStarted { get; private set; }
-
-        public void Start(object hint = null)
-        {
-            IsStarted = true;
-            Application?.Startup();
-            var navigation = NavigateToFirstViewModel(hint);
-            if (navigation.IsFaulted)
-                navigation.GetAwaiter().GetResult();
-        }
+        public async void Start(object hint = null) => await NavigateToFirstViewModel(hint);
 
         protected virtual Task NavigateToFirstViewModel(object hint) => NavigationService.Navigate<TViewModel>();
     }

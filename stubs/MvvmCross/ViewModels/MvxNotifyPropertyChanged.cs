@@ -32,7 +32,5 @@ namespace MvvmCross.ViewModels
             var body = property.Body is UnaryExpression unary ? unary.Operand : property.Body;
             return RaisePropertyChanged(((MemberExpression)body).Member.Name);
         }
-
-        public Task RaiseAllPropertiesChanged() => RaisePropertyChanged(string.Empty);
     }
 }

@@ -11,26 +11,6 @@ namespace MvvmCross.ViewModels
 
         public virtual Task Initialize() => Task.CompletedTask;
 
-        public virtual void ViewCreated()
-        {
-        }
-
-        public virtual void ViewAppearing()
-        {
-        }
-
-        public virtual void ViewAppeared()
-        {
-        }
-
-        public virtual void ViewDisappearing()
-        {
-        }
-
-        public virtual void ViewDisappeared()
-        {
-        }
-
         public virtual void ViewDestroy(bool viewFinishing = true)
         {
         }

@@ -27,6 +27,15 @@ namespace Laundry.Tests.Api
         }
 
         public async Task DisposeAsync() => await App.DisposeAsync();
+
+        // The app's setting pointed at a loopback port nothing listens on: the server down.
+        public static void PointAtClosedPort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Environment.SetEnvironmentVariable("LAUNDRY_API_URL", $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/");
+            listener.Stop();
+        }
     }
 
     // The models' web jobs against the API stand-in; each test is its own signed-in user.
@@ -153,10 +162,7 @@ namespace Laundry.Tests.Api
         [Fact]
         public async Task ServerDownSetsHttpStatus()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Environment.SetEnvironmentVariable("LAUNDRY_API_URL", $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/");
-            listener.Stop();
+            ApiServer.PointAtClosedPort();
             var (category, user, cep) = (new Category(), new User { Email = "x@y.z" }, new ViaCep { PostalCode = "14010000" });
 
             Assert.Null(await category.List());

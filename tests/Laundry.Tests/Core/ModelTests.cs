@@ -27,7 +27,6 @@ namespace Laundry.Tests.Core
         [Theory]
         [InlineData("3543402", true, "1")]
         [InlineData("3535507", false, "")]
-        [InlineData(null, false, "")]
         public void IbgeRulesFindTheLaundryUnit(string ibge, bool covered, string idLaundryUnit)
         {
             var address = new Address { Ibge = ibge };

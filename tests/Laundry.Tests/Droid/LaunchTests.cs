@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Android.Content;
@@ -59,6 +60,7 @@ namespace Laundry.Tests.Droid
             var bar = new ProgressBar(context);
             var layout = new LinearLayoutCompat(context);
             var (text, button) = (new TextView(context), new Button(context));
+            var backgrounds = new View[] { new ConstraintLayout(context), new ImageView(context), new LinearLayout(context) };
 
             Device.Looper.Run(() =>
             {
@@ -69,15 +71,15 @@ namespace Laundry.Tests.Droid
                 Set<TextViewBoldTargetBinding>(text, "Bold", true);
                 Set<TextViewFormattedTextTargetBinding>(text, "FormattedText", "<b>Oi</b>");
                 Set<ButtonTextTargetBinding>(button, "Text", "Ok");
-                Set<ConstraintLayoutBackgroundTargetBinding>(new ConstraintLayout(context), "Background", Resource.Color.red);
-                Set<ImageViewBackgroundTargetBinding>(new ImageView(context), "Background", Resource.Color.red);
-                Set<LinearLayoutBackgroundTargetBinding>(new LinearLayout(context), "Background", Resource.Color.red);
+                Set<ConstraintLayoutBackgroundTargetBinding>(backgrounds[0], "Background", Resource.Color.red);
+                Set<ImageViewBackgroundTargetBinding>(backgrounds[1], "Background", Resource.Color.red);
+                Set<LinearLayoutBackgroundTargetBinding>(backgrounds[2], "Background", Resource.Color.red);
             });
 
             Assert.IsType<FirebaseToken>(Mvx.IoCProvider.Resolve<IFirebaseToken>());
             Assert.Equal(unchecked((int)0xFF1B3C87), card.CardBackgroundColor.DefaultColor);
             Assert.Equal((10, 7), (bar.Max, bar.Progress));
-            Assert.Equal(unchecked((int)0xFFE53935), ((ColorDrawable)layout.Background).Color.ToArgb());
+            Assert.All(backgrounds.Append(layout), v => Assert.Equal(unchecked((int)0xFFE53935), ((ColorDrawable)v.Background).Color.ToArgb()));
             Assert.Equal((TypefaceStyle.Bold, "Oi", "Ok"), (text.TypefaceStyle, text.Text, button.Text));
         }
 

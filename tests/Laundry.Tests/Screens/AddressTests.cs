@@ -1,6 +1,4 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Android.Host;
 using Android.Widget;
@@ -16,7 +14,6 @@ namespace Laundry.Tests.Screens
     {
         public AddressTests(ApiServer server) : base(server) { }
 
-        static string Text(string id) => ((TextView)Device.Find(id)).Text;
 
         [Fact]
         public async Task UnknownPostalCodeShowsToast()
@@ -70,12 +67,7 @@ namespace Laundry.Tests.Screens
             await SignedUpAtHome();
             Open(n => n.Navigate<AddressComplementViewModel, Address>(new Address { PostalCode = "14010-000", Street = "Rua A", Number = number }));
             if (serverDown)
-            {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                Environment.SetEnvironmentVariable("LAUNDRY_API_URL", $"http://127.0.0.1:{((IPEndPoint)listener.LocalEndpoint).Port}/");
-                listener.Stop();
-            }
+                ApiServer.PointAtClosedPort();
 
             Assert.Contains("TOAST: " + toast, Run("tap btnnext"));
             Assert.Single(Device.Dialogs);

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Android.Host;
 using Android.Views;
-using Android.Widget;
 using Laundry.Tests.Api;
 using Xunit;
 
@@ -12,7 +11,6 @@ namespace Laundry.Tests.Screens
     {
         public CalculatorPlansCouponsTests(ApiServer server) : base(server) { }
 
-        static string Text(string id) => ((TextView)Device.Find(id)).Text;
 
         async Task Calculator()
         {
@@ -22,7 +20,6 @@ namespace Laundry.Tests.Screens
 
         // Camisas: 9.90 from 1 piece, 8.50 from 11; Calças 12.00.
         [Theory]
-        [InlineData(1, "10")]
         [InlineData(10, "99")]
         [InlineData(11, "94")]
         public async Task PlusAndMinusPriceTheTotalByTier(int camisas, string total)

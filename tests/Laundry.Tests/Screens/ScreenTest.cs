@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Host;
+using Android.Widget;
 using Laundry.Core;
 using Laundry.Core.Models;
 using Laundry.Droid;
@@ -23,6 +24,7 @@ namespace Laundry.Tests.Screens
             Environment.SetEnvironmentVariable("LAUNDRY_API_URL", server.App.Urls.First() + "/");
             SecureStorage.SetAsync(Constants.Session.TokenName, Guid.NewGuid().ToString());
             User.ClearSession();
+            Address.ClearSession();
             Device.Launch(typeof(Setup).Assembly);
         }
 
@@ -31,7 +33,10 @@ namespace Laundry.Tests.Screens
             Environment.SetEnvironmentVariable("LAUNDRY_API_URL", null);
             SecureStorage.Remove(Constants.Session.TokenName);
             User.ClearSession();
+            Address.ClearSession();
         }
+
+        protected static string Text(string id) => ((TextView)Device.Find(id)).Text;
 
         // Runs launcher command lines, each until the looper is idle; returns what the app printed meanwhile.
         protected static List<string> Run(params string[] lines)

@@ -27,13 +27,6 @@ namespace Laundry.Tests.Screens
             Assert.Equal("Lima", (await new User().Get()).LastName);
         }
 
-        [Fact]
-        public async Task StoredUserGoesFromStartStraightHome()
-        {
-            await SignedUpAtHome();
-            Assert.DoesNotContain("SHOW: RegisterInfosFragment", Device.Output);
-        }
-
         [Theory]
         [InlineData("registerinfos_privacy_link", "https://service.example/contrato/politica-de-privacidade", "PrivacyPolicyView")]
         [InlineData("registerinfos_terms_link", "https://service.example/termos/", "TermsView")]

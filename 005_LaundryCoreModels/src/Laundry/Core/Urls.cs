@@ -16,7 +16,7 @@ namespace Laundry.Core
             /// <summary>
             /// The postal-code service, from LAUNDRY_VIACEP_URL (else the API server); read on each access.
             /// </summary>
-            public static string GET_CEP_ENDPOINT => (Environment.GetEnvironmentVariable("LAUNDRY_VIACEP_URL") is string url && url.Length > 0 ? url : AppStrings.Url.BaseApi) + "api/viacep/";
+            public static string GET_CEP_ENDPOINT => Environment.GetEnvironmentVariable("LAUNDRY_VIACEP_URL") is string url && url.Length > 0 ? url : AppStrings.Url.BaseApi + "api/viacep/";
 
             public const string GET_CEP_ENDPOINT_FORMAT = "/json";
         }

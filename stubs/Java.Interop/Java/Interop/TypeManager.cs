@@ -6,13 +6,9 @@ namespace Java.Interop
 {
     public static class TypeManager
     {
-        static readonly Dictionary<string, Converter<string, Type>> packages = new Dictionary<string, Converter<string, Type>>();
-
+        /// <summary>The generated code registers its packages' type lookups; the host JVM never asks for them.</summary>
         public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups)
         {
-            lock (TypeManager.packages)
-                for (int i = 0; i < packages.Length; i++)
-                    TypeManager.packages[packages[i]] = lookups[i];
         }
 
         /// <summary>Finds "javaType:Managed.Name" in a table sorted by Java name and gives the managed name.</summary>

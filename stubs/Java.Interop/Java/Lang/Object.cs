@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's Java.Lang.Object: the JVM is a host here (see README).
 using System;
+using System.Linq;
 using System.Reflection;
 using Android.Runtime;
 using Java.Interop;
@@ -11,10 +12,14 @@ namespace Java.Lang
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
 
-        /// <summary>A managed subclass gets a new Java instance of its own Java class.</summary>
+        /// <summary>
+        /// A managed subclass of a bound type (one with [Register] on it, a base below Object or an
+        /// interface) gets a new Java instance of its own Java class; a managed-only object none.
+        /// </summary>
         public unsafe Object()
         {
-            SetHandle(JniHost.New(JniHost.Java(GetType()), "()V", null), JniHandleOwnership.TransferLocalRef);
+            if (JniHost.Lineage(GetType()).Any(t => t != typeof(Object) && t.IsDefined(typeof(RegisterAttribute), false)))
+                SetHandle(JniHost.New(JniHost.Java(GetType()), "()V", null), JniHandleOwnership.TransferLocalRef);
         }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)

@@ -37,7 +37,6 @@ namespace Java.Lang
         }
     }
 
-    [Register("java/lang/CharSequence")]
     public interface ICharSequence : IJavaObject, IJavaPeerable
     {
         string ToString();

@@ -1,6 +1,6 @@
 // Stand-in for Android.Content.Res.Resources: the app's ids by name through its Resource class,
 // values from Resources/values/*.xml and layouts from Resources/layout/NAME.xml beside the app
-// assembly; "android" framework values come from a fixed device (1080x2400 px, density 2.75).
+// assembly; "android" framework values come from a fixed device (2400 px high, density 2.75).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -28,7 +28,6 @@ namespace Android.Content.Res
             [("color", "black")] = (Android.Resource.Color.Black, "#FF000000"),
             [("color", "transparent")] = (Android.Resource.Color.Transparent, "#00000000"),
             [("dimen", "navigation_bar_height")] = (0x01050246, "48dp"),
-            [("dimen", "status_bar_height")] = (0x01050245, "24dp"),
         };
         // Ids given to names the Resource class has no constant for (new "@+id/x", layouts and values only XML names).
         static readonly Dictionary<(string Type, string Name), int> newIds = new Dictionary<(string, string), int>();
@@ -43,7 +42,7 @@ namespace Android.Content.Res
             directory = Path.Combine(Path.GetDirectoryName(resourceClass.Assembly.Location), "Resources");
         }
 
-        public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics { WidthPixels = 1080, HeightPixels = 2400, Density = Density };
+        public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics { HeightPixels = 2400 };
 
         public Configuration Configuration { get; } = new Configuration { UiMode = UiMode.NightNo | UiMode.TypeNormal };
 
@@ -206,11 +205,7 @@ namespace Android.Util
 {
     public class DisplayMetrics : Java.Lang.Object
     {
-        public int WidthPixels { get; set; }
-
         public int HeightPixels { get; set; }
-
-        public float Density { get; set; }
     }
 
     /// <summary>The attributes of one layout element, by namespace URI and name.</summary>

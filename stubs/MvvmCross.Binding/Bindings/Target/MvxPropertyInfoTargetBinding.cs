@@ -1,7 +1,6 @@
-// Stand-in for MvvmCross's binding engine: reflection target bindings (a property; an event that runs a command).
+// Stand-in for MvvmCross's binding engine: the reflection target binding of a property.
 using System;
 using System.Reflection;
-using System.Windows.Input;
 
 namespace MvvmCross.Binding.Bindings.Target
 {
@@ -28,38 +27,6 @@ namespace MvvmCross.Binding.Bindings.Target
         {
             if (_changed != null)
                 _unsubscribe = MvxBindingHelpers.Subscribe(Target, _changed, () => FireValueChanged(_property.GetValue(Target)));
-        }
-
-        protected override void Dispose(bool isDisposing)
-        {
-            _unsubscribe?.Invoke();
-            _unsubscribe = null;
-        }
-    }
-
-    // Binds an ICommand: raising the event executes it when it can execute.
-    public class MvxEventNameTargetBinding : MvxTargetBinding
-    {
-        private readonly EventInfo _event;
-        private ICommand _command;
-        private Action _unsubscribe;
-
-        public MvxEventNameTargetBinding(object target, string targetEventName) : base(target)
-        {
-            _event = target.GetType().GetEvent(targetEventName);
-        }
-
-        public override Type TargetType => typeof(ICommand);
-
-        public override void SetValue(object value) => _command = (ICommand)value;
-
-        public override void SubscribeToEvents()
-        {
-            _unsubscribe = MvxBindingHelpers.Subscribe(Target, _event, () =>
-            {
-                if (_command != null && _command.CanExecute(null))
-                    _command.Execute(null);
-            });
         }
 
         protected override void Dispose(bool isDisposing)

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 
 namespace MvvmCross.Plugin.Messenger
 {
@@ -10,7 +9,6 @@ namespace MvvmCross.Plugin.Messenger
     {
         void Publish<TMessage>(TMessage message) where TMessage : MvxMessage;
         MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction) where TMessage : MvxMessage;
-        MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction) where TMessage : MvxMessage;
         void Unsubscribe<TMessage>(MvxSubscriptionToken subscriptionToken) where TMessage : MvxMessage;
     }
 
@@ -29,14 +27,6 @@ namespace MvvmCross.Plugin.Messenger
 
         public MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction) where TMessage : MvxMessage
             => Add<TMessage>(m => deliveryAction((TMessage)m));
-
-        public MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction) where TMessage : MvxMessage
-        {
-            var context = SynchronizationContext.Current;
-            if (context == null)
-                return Subscribe(deliveryAction);
-            return Add<TMessage>(m => context.Post(_ => deliveryAction((TMessage)m), null));
-        }
 
         public void Unsubscribe<TMessage>(MvxSubscriptionToken subscriptionToken) where TMessage : MvxMessage
         {

@@ -39,7 +39,7 @@ namespace Laundry.Core.ViewModels
         public bool IsRefreshing { get => _isRefreshing; set => SetProperty(ref _isRefreshing, value); }
         public string MessagePreviousOrder { get; private set; }
 
-        public IMvxAsyncCommand SelectDateCommand { get; }
+        public IMvxAsyncCommand<CollectPeriodItem<OrderDateTime>> SelectDateCommand { get; }
         public IMvxCommand SelectPeriodCommand { get; }
         public IMvxAsyncCommand RefreshCommand { get; }
         public IMvxAsyncCommand ConfirmCommand { get; }

@@ -33,7 +33,7 @@ namespace Laundry.Core.ViewModels
 
         public List<Order> Orders { get => _orders; set => SetProperty(ref _orders, value); }
 
-        public IMvxAsyncCommand OpenOrderCommand { get; }
+        public IMvxAsyncCommand<Order> OpenOrderCommand { get; }
         public IMvxAsyncCommand CollectPeriodCommand { get; }
         public IMvxAsyncCommand CalculatorCommand { get; }
         public IMvxAsyncCommand PurchasePlansCommand { get; }

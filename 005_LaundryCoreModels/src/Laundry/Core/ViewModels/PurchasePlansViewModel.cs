@@ -32,7 +32,7 @@ namespace Laundry.Core.ViewModels
 
         public string SubcategoriesText { get => _subcategoriesText; set => SetProperty(ref _subcategoriesText, value); }
 
-        public IMvxAsyncCommand BuyCommand { get; }
+        public IMvxAsyncCommand<CreditsPlan> BuyCommand { get; }
 
         /// <summary>
         /// The plans request is built from hidden strings; when they are not available the sheet

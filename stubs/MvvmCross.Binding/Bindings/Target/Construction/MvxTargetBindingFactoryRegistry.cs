@@ -36,7 +36,7 @@ namespace MvvmCross.Binding.Bindings.Target.Construction
     }
 
     // The nearest registered type wins (own type, then base types, then interfaces), the newest
-    // registration first; otherwise a public property, then a public event, of that name.
+    // registration first; otherwise a public property of that name.
     public class MvxTargetBindingFactoryRegistry : IMvxTargetBindingFactoryRegistry
     {
         private readonly List<IMvxPluginTargetBindingFactory> _factories = new List<IMvxPluginTargetBindingFactory>();
@@ -58,8 +58,6 @@ namespace MvvmCross.Binding.Bindings.Target.Construction
                 binding = factory.CreateBinding(target, targetName);
             else if (MvxBindingHelpers.Property(type, targetName) is { } property)
                 binding = new MvxPropertyInfoTargetBinding(target, property);
-            else if (type.GetEvent(targetName) != null)
-                binding = new MvxEventNameTargetBinding(target, targetName);
             return binding != null;
         }
     }
