@@ -1,4 +1,3 @@
-using System.Linq;
 using Android.App;
 using Android.Content.PM;
 using Laundry.Core.ViewModels;
@@ -29,8 +28,9 @@ namespace Laundry.Droid.Activities
             {
             }
 
-            foreach (var sheet in SupportFragmentManager.Fragments.OfType<AndroidX.Fragment.App.DialogFragment>())
-                sheet.Dismiss();
+            foreach (var fragment in SupportFragmentManager.Fragments)
+                if (fragment is AndroidX.Fragment.App.DialogFragment sheet)
+                    sheet.Dismiss();
         }
     }
 }

@@ -1,4 +1,4 @@
-using System.Linq;
+using System.Collections.Generic;
 using System.Text;
 using Android.Text;
 using Android.Widget;
@@ -29,7 +29,10 @@ namespace Laundry.Droid.Controls
             // The typed characters are the text without the pattern's own characters; a literal
             // goes in only before a typed character, so deleting never stops at one.
             var literals = _pattern.Replace("#", "");
-            var typed = s.ToString().Where(c => !literals.Contains(c)).ToList();
+            var typed = new List<char>();
+            foreach (var c in s.ToString())
+                if (!literals.Contains(c))
+                    typed.Add(c);
             var text = new StringBuilder();
             int next = 0;
             foreach (var p in _pattern)

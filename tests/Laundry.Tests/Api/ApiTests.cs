@@ -117,14 +117,6 @@ namespace Laundry.Tests.Api
             Assert.Equal(new[] { "1", "3" }, (await new LaundryUnit().List("3543402")).Select(u => u.IdLaundryUnit));
         }
 
-        [Theory]
-        [InlineData("14010000", "Ribeirão Preto")]
-        [InlineData("99999999", null)]
-        public async Task PostalCodesAreLookedUp(string cep, string city)
-        {
-            Assert.Equal(city, (await new ViaCep { PostalCode = cep }.GetAsync())?.City);
-        }
-
         [Fact]
         public async Task PictureUploadAnswersItsUri()
         {

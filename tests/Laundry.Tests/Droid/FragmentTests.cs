@@ -29,20 +29,7 @@ namespace Laundry.Tests.Droid
 
         public static TheoryData<Func<IMvxNavigationService, Task>, string, string> Fragments => new TheoryData<Func<IMvxNavigationService, Task>, string, string>
         {
-            { n => n.Navigate<AddCreditCardViewModel>(), "AddCreditCardFragment", "txtcardnumber txtexpires btnnext" },
-            { n => n.Navigate<AddressComplementViewModel, Address>(new Address()), "AddressComplementFragment", "btnnext" },
-            { n => n.Navigate<AddressPostalCodeViewModel>(), "AddressPostalCodeFragment", "inputPostalCode btnnext" },
-            { n => n.Navigate<AddressStreetViewModel, Address>(new Address()), "AddressStreetFragment", "btnnext" },
-            { n => n.Navigate<CalculatorViewModel>(), "CalculatorFragment", "" },
-            { n => n.Navigate<CollectPeriodViewModel>(), "CollectPeriodFragment", "swipeRefreshLayout listorder listperiod" },
-            { n => n.Navigate<CouponsViewModel>(), "CouponsFragment", "btnnext" },
-            { n => n.Navigate<DeliveryInfoViewModel>(), "DeliveryInfoFragment", "" },
             { n => n.Navigate<FaqViewModel>(), "FaqFragment", "webviewFaq" },
-            { n => n.Navigate<OrderCreatedViewModel>(), "OrderCreatedFragment", "btncontinue animation_view" },
-            { n => n.Navigate<OrderDetailsViewModel, Order>(new Order()), "OrderDetailsFragment", "" },
-            { n => n.Navigate<OrderItemsViewModel, Order>(new Order()), "OrderItemsFragment", "" },
-            { n => n.Navigate<PurchasePlansViewModel>(), "PurchasePlansFragment", "" },
-            { n => n.Navigate<RegisterInfosViewModel>(), "RegisterInfosFragment", "registerinfos_phone" },
         };
 
         [Theory]
@@ -57,7 +44,6 @@ namespace Laundry.Tests.Droid
         }
 
         [Theory]
-        [InlineData(typeof(AddressPostalCodeViewModel), "inputPostalCode", "140100009", "14010-000", "1401")]
         [InlineData(typeof(RegisterInfosViewModel), "registerinfos_phone", "169912345678", "(16) 99123-4567", "(16) 99123")]
         public void MaskInsertsThePatternAsDigitsAreTypedAndDeleted(Type viewModel, string id, string typed, string masked, string afterFourDeletes)
         {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Threading.Tasks;
 using Laundry.Core.Messages;
 using Laundry.Core.Models;
@@ -67,12 +66,24 @@ namespace Laundry.Core.ViewModels
         private void ChangeQuantity(Category category, int step)
         {
             category.CalculatorQty = System.Math.Max(0, category.CalculatorQty + step);
-            TotalPrice = Categories.Sum(c => c.CalculatorQty * (c.CategoryPrices.LastOrDefault(p => p.RangeStart <= c.CalculatorQty)?.Price ?? 0));
+            decimal total = 0;
+            foreach (var c in Categories)
+            {
+                CategoryPrice tier = null;
+                foreach (var price in c.CategoryPrices)
+                    if (price.RangeStart <= c.CalculatorQty)
+                        tier = price;
+                total += c.CalculatorQty * (tier?.Price ?? 0);
+            }
+            TotalPrice = total;
         }
 
         private void OnInfo(CategoryInfoMessage message)
         {
-            SubcategoriesText = string.Join("\n", message.Category.Subcategories.Select(s => s.Name));
+            var names = new List<string>();
+            foreach (var subcategory in message.Category.Subcategories)
+                names.Add(subcategory.Name);
+            SubcategoriesText = string.Join("\n", names);
             Interaction.Raise(new ToastInteraction { Type = "PiecesInfo" });
         }
     }

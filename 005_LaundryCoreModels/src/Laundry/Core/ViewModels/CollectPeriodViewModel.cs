@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Laundry.Core.Models;
 using MvvmCross.Commands;
@@ -44,8 +43,8 @@ namespace Laundry.Core.ViewModels
         public IMvxAsyncCommand RefreshCommand { get; }
         public IMvxAsyncCommand ConfirmCommand { get; }
 
-        private CollectPeriodItem<OrderDateTime> SelectedDate => Dates.FirstOrDefault(d => d.Selected);
-        private CollectPeriodItem<Period> SelectedPeriod => Periods.FirstOrDefault(p => p.Selected);
+        private CollectPeriodItem<OrderDateTime> SelectedDate => Dates.Find(d => d.Selected);
+        private CollectPeriodItem<Period> SelectedPeriod => Periods.Find(p => p.Selected);
 
         /// <summary>
         /// The new order carries the stored preferences; its take-out, pieces and service (the
@@ -68,14 +67,20 @@ namespace Laundry.Core.ViewModels
         private async Task LoadDates()
         {
             var dates = await new OrderDateTime().ListCollectDates(_order.TakeOut, _order.IdPiecesQty, _order.PiecesQuantity, _order.Service, DateTime.Today, true);
-            Dates = dates.Select(d => new CollectPeriodItem<OrderDateTime>(d)).ToList();
+            var items = new List<CollectPeriodItem<OrderDateTime>>();
+            foreach (var date in dates)
+                items.Add(new CollectPeriodItem<OrderDateTime>(date));
+            Dates = items;
         }
 
         private async Task LoadPeriods()
         {
             var periods = SelectedDate == null ? null
                 : await new Period().List(_order.IdPiecesQty, _order.PiecesQuantity, _order.Service, SelectedDate.Model.DateTime, null, 0);
-            Periods = (periods ?? new List<Period>()).Select(p => new CollectPeriodItem<Period>(p)).ToList();
+            var items = new List<CollectPeriodItem<Period>>();
+            foreach (var period in periods ?? new List<Period>())
+                items.Add(new CollectPeriodItem<Period>(period));
+            Periods = items;
         }
 
         private async Task SelectDate(CollectPeriodItem<OrderDateTime> date)
@@ -112,7 +117,8 @@ namespace Laundry.Core.ViewModels
                 return;
             }
 
-            var previous = (await new Order().ListOpenedPeriodByUser(date))?.FirstOrDefault();
+            var opened = await new Order().ListOpenedPeriodByUser(date);
+            var previous = opened?.Count > 0 ? opened[0] : null;
             if (previous == null)
             {
                 await AddOrder(date, period.Value);
@@ -130,7 +136,12 @@ namespace Laundry.Core.ViewModels
 
         private async Task AddOrder(DateTime? collectDate, int collectIdPeriod)
         {
-            var address = await Address.GetSessionAsync() ?? (await new Address().List())?.FirstOrDefault();
+            var address = await Address.GetSessionAsync();
+            if (address == null)
+            {
+                var addresses = await new Address().List();
+                address = addresses?.Count > 0 ? addresses[0] : null;
+            }
             _order.CollectDateTime = collectDate;
             _order.CollectIdPeriod = collectIdPeriod;
             _order.CollectIdAddress = _order.DeliveryIdAddress = address?.IdAddress;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Laundry.Core.Messages;
 using Laundry.Core.Models;
@@ -62,7 +61,10 @@ namespace Laundry.Core.ViewModels
 
         private void OnInfo(CategoryInfoMessage message)
         {
-            SubcategoriesText = string.Join("\n", message.Category.Subcategories.Select(s => s.Name));
+            var names = new List<string>();
+            foreach (var subcategory in message.Category.Subcategories)
+                names.Add(subcategory.Name);
+            SubcategoriesText = string.Join("\n", names);
             Interaction.Raise(new ToastInteraction { Type = "SubcategoriesInfo" });
         }
     }

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Laundry.Core.Models;
@@ -47,7 +46,7 @@ namespace Laundry.Core.ViewModels
         /// </summary>
         private async Task Register()
         {
-            if (new[] { FirstName, LastName, Email, Phone }.Any(string.IsNullOrWhiteSpace))
+            if (string.IsNullOrWhiteSpace(FirstName) || string.IsNullOrWhiteSpace(LastName) || string.IsNullOrWhiteSpace(Email) || string.IsNullOrWhiteSpace(Phone))
                 Interaction.Raise(new ToastInteraction { Type = ToastInteraction.Types.MissingDataError });
             else if (!Regex.IsMatch(Email, @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
                 Interaction.Raise(new ToastInteraction { Type = ToastInteraction.Types.EmailInvalidError });
