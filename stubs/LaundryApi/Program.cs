@@ -389,9 +389,9 @@ namespace LaundryApi
             });
             app.MapGet("api/pictures/{id}", (string id) => s.Pictures.TryGetValue(id, out var b) ? Results.Bytes(b, "application/octet-stream") : Results.NotFound());
 
-            // Postal codes (ViaCep): found -> the address fields; unknown -> its error flag
-            app.MapGet("api/viacep/{cep}/json", (string cep) =>
-                Json(s.Seeded("ceps").FirstOrDefault(c => Str(c["cep"]).Replace("-", "") == cep.Replace("-", "")) ?? new JsonObject { ["erro"] = true }));
+            // Postal codes (ViaCep): 8 digits only, else 400; found -> the address fields; unknown -> its error flag
+            app.MapGet("api/viacep/{cep}/json", (string cep) => cep.Length != 8 || !cep.All(char.IsAsciiDigit) ? Results.BadRequest() :
+                Json(s.Seeded("ceps").FirstOrDefault(c => Str(c["cep"]).Replace("-", "") == cep) ?? new JsonObject { ["erro"] = true }));
 
             return app;
         }

@@ -20,7 +20,7 @@ namespace Laundry.Droid.Activities
 
         /// <summary>
         /// Closes whatever stands above home: every back stack entry (the fragments in layout_frame
-        /// and the sheets), then the sheets kept off the back stack.
+        /// and the sheets), then the sheets kept off the back stack; home lists its orders again.
         /// </summary>
         public void GoToHome()
         {
@@ -31,6 +31,7 @@ namespace Laundry.Droid.Activities
             foreach (var fragment in SupportFragmentManager.Fragments)
                 if (fragment is AndroidX.Fragment.App.DialogFragment sheet)
                     sheet.Dismiss();
+            ViewModel.LoadOrders();
         }
     }
 }

@@ -74,12 +74,13 @@ namespace MvvmCross.Platforms.Android.Binding
 {
     public static class MvxAndroidBindingBuilder
     {
-        /// <summary>The default Android target bindings: Text, Click and Checked.</summary>
+        /// <summary>The default Android target bindings: Text, Click, Checked and Visible.</summary>
         public static void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry)
         {
             registry.RegisterCustomBindingFactory<TextView>("Text", view => new MvxTextViewTextTargetBinding(view));
             registry.RegisterCustomBindingFactory<View>("Click", view => new MvxViewClickBinding(view));
             registry.RegisterCustomBindingFactory<CompoundButton>("Checked", view => new MvxCompoundButtonCheckedTargetBinding(view));
+            registry.RegisterCustomBindingFactory<View>("Visible", view => new MvxViewVisibleBinding(view));
         }
     }
 }

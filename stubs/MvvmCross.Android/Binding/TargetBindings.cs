@@ -108,4 +108,14 @@ namespace MvvmCross.Platforms.Android.Binding.Target
 
         protected override void Dispose(bool isDisposing) => ((CompoundButton)Target).CheckedChange -= OnCheckedChange;
     }
+
+    /// <summary>Visible: true shows the view, false makes it gone.</summary>
+    public class MvxViewVisibleBinding : MvxAndroidTargetBinding
+    {
+        public MvxViewVisibleBinding(View target) : base(target) { }
+
+        public override Type TargetType => typeof(bool);
+
+        protected override void SetValueImpl(object target, object value) => ((View)target).Visibility = (bool)value ? ViewStates.Visible : ViewStates.Gone;
+    }
 }

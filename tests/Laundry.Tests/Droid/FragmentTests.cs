@@ -87,6 +87,7 @@ namespace Laundry.Tests.Droid
             Device.Tap("btncontinue");
             Device.Wait();
             Assert.Equal(0, home.BackStackEntryCount + home.Fragments.Count);
+            Assert.Contains("#txtorderdate", Device.Screen());
         }
     }
 }

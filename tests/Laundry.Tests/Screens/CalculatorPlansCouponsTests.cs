@@ -31,12 +31,13 @@ namespace Laundry.Tests.Screens
         }
 
         [Fact]
-        public async Task MinusAtZeroStaysZero()
+        public async Task MinusIsGoneAtZeroAndShownAfterPlus()
         {
+            string[] Minus() => Device.Screen().Split('\n').Where(l => l.Contains("#btnminus")).Select(l => l.EndsWith("(gone)") ? "gone" : "shown").ToArray();
             await Calculator();
-            Run("item listcategories 1 btnminus", "item listcategories 1 btnplus");
-            Assert.Contains("#txtcategoryqty \"1\"", Device.Screen());
-            Assert.Equal("12", Text("txttotal"));
+            Assert.Equal(new[] { "gone", "gone", "gone" }, Minus());
+            Run("item listcategories 1 btnplus");
+            Assert.Equal(new[] { "gone", "shown", "gone" }, Minus());
         }
 
         [Fact]

@@ -43,8 +43,8 @@ namespace Laundry.Tests.Screens
         [Fact]
         public async Task OrderSeededOnTheServerShowsOnHomeOpensInDetailsAndListsItsItems()
         {
-            var collect = DateTime.Today.AddDays(1).AddHours(10);
-            Assert.True(await new Order { CollectDateTime = collect, DeliveryDateTime = collect.AddDays(2), CollectAddress = new Address { Street = "Rua A", Number = 10 },
+            var collect = DateTime.Today.AddDays(1);
+            Assert.True(await new Order { CollectDateTime = collect, CollectIdPeriod = 3, DeliveryDateTime = collect.AddDays(2), DeliveryIdPeriod = 1, CollectAddress = new Address { Street = "Rua A", Number = 10 },
                 Items = { new Item { Price = 12.5m, Subcategory = new Subcategory { Name = "Camisa" } } } }.Add());
             await SignedUpAtHome();
             var order = Assert.Single(await new Order().ListOpenedByUser(DateTime.MaxValue));
@@ -52,8 +52,8 @@ namespace Laundry.Tests.Screens
             Assert.Contains($"#txtorderdate \"{order.BasketDate}\"", Device.Screen());
             Run("item listorders 0");
             var details = Device.Screen();
-            foreach (var line in new[] { $"#txtcollectdate \"{order.OrderSummaryFormattedCollectDate}\"", $"#txtcollecttime \"{order.OrderSummaryFormattedCollectTime}\"",
-                $"#txtdeliverydate \"{order.OrderSummaryFormattedDeliveryDate}\"", $"#txtdeliverytime \"{order.OrderSummaryFormattedDeliveryTime}\"", "#txtaddress \"Rua A, 10\"", "#txtstatus \"1\"" })
+            foreach (var line in new[] { $"#txtcollectdate \"{order.OrderSummaryFormattedCollectDate}\"", "#txtcollecttime \"15:00\"", "#txtcollectendtime \"18:00\"",
+                $"#txtdeliverydate \"{order.OrderSummaryFormattedDeliveryDate}\"", "#txtdeliverytime \"08:00\"", "#txtdeliveryendtime \"12:00\"", "#txtaddress \"Rua A, 10\"", "#txtstatus \"1\"" })
                 Assert.Contains(line, details);
             Run("tap btnitems");
             var items = Device.Screen();

@@ -24,7 +24,7 @@ namespace Laundry.Core.ViewModels
         public MvxInteraction<ToastInteraction> Interaction { get; } = new MvxInteraction<ToastInteraction>();
 
         /// <summary>
-        /// As the mask gives it ("#####-###").
+        /// As the mask gives it ("#####-###"); the service is asked for its digits.
         /// </summary>
         public string PostalCode { get => _postalCode; set => SetProperty(ref _postalCode, value); }
 
@@ -37,7 +37,7 @@ namespace Laundry.Core.ViewModels
         /// </summary>
         private async Task Next()
         {
-            var address = await new ViaCep { PostalCode = PostalCode }.GetAsync();
+            var address = await new ViaCep { PostalCode = PostalCode?.Replace("-", "") }.GetAsync();
             if (address == null)
                 Interaction.Raise(new ToastInteraction { Type = "AddressPostalCodeError" });
             else

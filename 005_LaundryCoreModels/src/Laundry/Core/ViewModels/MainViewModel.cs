@@ -43,10 +43,12 @@ namespace Laundry.Core.ViewModels
         public IMvxAsyncCommand DeliveryInfoCommand { get; }
         public IMvxAsyncCommand FaqCommand { get; }
 
+        public override Task Initialize() => LoadOrders();
+
         /// <summary>
-        /// Every open order, whatever its collection date.
+        /// Every open order, whatever its collection date; loaded again when the user comes back home.
         /// </summary>
-        public override async Task Initialize() => Orders = await new Order().ListOpenedByUser(DateTime.MaxValue);
+        public async Task LoadOrders() => Orders = await new Order().ListOpenedByUser(DateTime.MaxValue);
 
         private IMvxAsyncCommand Open<TViewModel>() where TViewModel : IMvxViewModel => new MvxAsyncCommand(() => _navigationService.Navigate<TViewModel>());
     }
