@@ -39,6 +39,7 @@ namespace Android.App
         protected TaskStackBuilder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
+    [Register("android/app/Activity", DoNotGenerateAcw = true)]
     public class Activity : ContextWrapper
     {
         internal enum State { Initialized, Created, Started, Resumed, Paused, Stopped, Destroyed }

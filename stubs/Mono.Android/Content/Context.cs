@@ -7,6 +7,7 @@ using Android.Runtime;
 
 namespace Android.Content
 {
+    [Register("android/content/Context", DoNotGenerateAcw = true)]
     public abstract class Context : Java.Lang.Object
     {
         public const string InputMethodService = "input_method";
@@ -25,6 +26,7 @@ namespace Android.Content
         public abstract void StartActivity(Intent intent);
     }
 
+    [Register("android/content/ContextWrapper", DoNotGenerateAcw = true)]
     public class ContextWrapper : Context
     {
         Context baseContext;

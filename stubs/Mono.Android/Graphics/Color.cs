@@ -38,6 +38,7 @@ namespace Android.Graphics
 
 namespace Android.Graphics.Drawables
 {
+    [Register("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
     public class Drawable : Java.Lang.Object
     {
         public Drawable() { }

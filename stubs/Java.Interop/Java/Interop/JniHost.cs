@@ -77,7 +77,7 @@ namespace Java.Interop
         {
             var peer = PeerOf(self) ?? throw new InvalidOperationException($"No managed peer behind handle {self}.");
             foreach (var method in Lineage(peer.GetType()).SelectMany(t => t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))) {
-                var r = method.GetCustomAttribute<RegisterAttribute>();
+                var r = method.GetCustomAttribute<RegisterAttribute>(false);
                 if (r == null || r.Name != name || r.Signature != signature)
                     continue;
                 var connector = r.Connector.Split(':', 2);
