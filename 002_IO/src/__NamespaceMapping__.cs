@@ -4,6 +4,12 @@ internal delegate void _JniMarshal_PPF_V(
     float p0
 );
 
+internal delegate void _JniMarshal_PPI_V(
+    nint jnienv,
+    nint klass,
+    int p0
+);
+
 internal delegate void _JniMarshal_PPL_V(
     nint jnienv,
     nint klass,

@@ -3,7 +3,7 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Coil.Decode {
-	[global::Android.Runtime.Register ("coil/decode/Decoder", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.Register ("coil/decode/Decoder", "", "Coil.Decode.IDecoderInvoker")]
 	public partial interface IDecoder : IJavaObject, IJavaPeerable {
 	}
 

@@ -4,6 +4,11 @@ using System.Linq;
 using Android.Runtime;
 using Binding.Intercom.Android;
 using Coil;
+using Coil.Decode;
+using Coil.Fetch;
+using Coil.Request;
+using Coil.Util;
+using Com.Squareup.Otto;
 using IO.Intercom.Android.Nexus;
 using Java.Interop;
 using Xunit;
@@ -19,6 +24,36 @@ namespace Laundry.Tests.Bindings
             public void OnFailure(IntercomError intercomError) => Results.Add(intercomError);
 
             public void OnSuccess() => Results.Add("success");
+        }
+
+        /// <summary>A managed event listener, logger, thread enforcer and unread-count listener that Java calls.</summary>
+        class Listeners : Java.Lang.Object, IEventListener, ILogger, IThreadEnforcer, IUnreadConversationCountListener
+        {
+            public readonly List<string> Seen = new List<string>();
+
+            static string Java(IJavaObject value) => JNIEnv.GetClassNameFromInstance(value.Handle);
+
+            public void FetchStart(ImageRequest request, IFetcher fetcher, Options options) => Seen.Add("fetchStart " + Java(fetcher));
+            public void DecodeStart(ImageRequest request, IDecoder decoder, Options options) => Seen.Add("decodeStart " + Java(decoder));
+            public void Log(string tag, int priority, string message, Java.Lang.Throwable throwable) => Seen.Add($"log {tag} {priority} {message}");
+            public void Enforce(Bus p0) => Seen.Add("enforce " + Java(p0));
+            public void OnCountUpdate(int p0) => Seen.Add("onCountUpdate " + p0);
+
+            public int Level { get; set; }
+            public void DecodeEnd(ImageRequest request, IDecoder decoder, Options options, DecodeResult result) { }
+            public void FetchEnd(ImageRequest request, IFetcher fetcher, Options options, FetchResult result) { }
+            public void MapEnd(ImageRequest request, Java.Lang.Object output) { }
+            public void MapStart(ImageRequest request, Java.Lang.Object input) { }
+            public void OnCancel(ImageRequest request) { }
+            public void OnError(ImageRequest request, Java.Lang.Throwable throwable) { }
+            public void OnStart(ImageRequest request) { }
+            public void OnSuccess(ImageRequest request, ImageResult.Metadata metadata) { }
+            public void ResolveSizeEnd(ImageRequest request, Coil.Size.Size size) { }
+            public void ResolveSizeStart(ImageRequest request) { }
+            public void TransformEnd(ImageRequest request, Android.Graphics.Bitmap output) { }
+            public void TransformStart(ImageRequest request, Android.Graphics.Bitmap input) { }
+            public void TransitionEnd(ImageRequest request) { }
+            public void TransitionStart(ImageRequest request) { }
         }
 
         static JniCall[] CallsAfter(Action action)
@@ -82,6 +117,35 @@ namespace Laundry.Tests.Bindings
 
             Assert.Equal("success", callback.Results[0]);
             Assert.IsType<IntercomError>(callback.Results[1]);
+        }
+
+        public static TheoryData<string, string, object[], string> JavaCalls => new TheoryData<string, string, object[], string> {
+            { "fetchStart", "(Lcoil/request/ImageRequest;Lcoil/fetch/Fetcher;Lcoil/decode/Options;)V", new object[] { IntPtr.Zero, JniHost.NewObject("coil/fetch/Fetcher"), IntPtr.Zero }, "fetchStart coil.fetch.Fetcher" },
+            { "decodeStart", "(Lcoil/request/ImageRequest;Lcoil/decode/Decoder;Lcoil/decode/Options;)V", new object[] { IntPtr.Zero, JniHost.NewObject("coil/decode/Decoder"), IntPtr.Zero }, "decodeStart coil.decode.Decoder" },
+            { "log", "(Ljava/lang/String;ILjava/lang/String;Ljava/lang/Throwable;)V", new object[] { JNIEnv.NewString("coil"), 4, JNIEnv.NewString("loaded"), IntPtr.Zero }, "log coil 4 loaded" },
+            { "enforce", "(Lcom/squareup/otto/Bus;)V", new object[] { JniHost.NewObject("com/squareup/otto/Bus") }, "enforce com.squareup.otto.Bus" },
+            { "onCountUpdate", "(I)V", new object[] { 3 }, "onCountUpdate 3" },
+        };
+
+        [Theory]
+        [MemberData(nameof(JavaCalls))]
+        public void JavaCallsOnManagedListenersArriveWithTheirJavaArguments(string name, string signature, object[] arguments, string seen)
+        {
+            var listeners = new Listeners();
+
+            JniHost.Call(listeners.Handle, name, signature, arguments);
+
+            Assert.Equal(new[] { seen }, listeners.Seen);
+        }
+
+        [Fact]
+        public void ALoaderJavaReturnsIsWrappedAndCallsJava()
+        {
+            var loader = Java.Lang.Object.GetObject<IImageLoader>(JniHost.NewObject("coil/ImageLoader"), JniHandleOwnership.TransferLocalRef);
+
+            var sent = Assert.Single(CallsAfter(loader.Shutdown));
+
+            Assert.Equal(("coil/ImageLoader", "shutdown", "()V"), (sent.Class, sent.Member, sent.Signature));
         }
     }
 }

@@ -10,8 +10,10 @@ namespace Android.Runtime
     public struct JValue
     {
         [FieldOffset(0)] IntPtr l;
+        [FieldOffset(0)] int i;
 
         public JValue(IntPtr value) : this() { l = value; }
+        public JValue(int value) : this() { i = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
     }
 
@@ -74,6 +76,12 @@ namespace Android.Runtime
         {
             JniHost.Record(jmethod, (JniArgumentValue*) parms);
             return IntPtr.Zero;
+        }
+
+        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod)
+        {
+            JniHost.Record(jmethod, null);
+            return false;
         }
 
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
