@@ -96,6 +96,7 @@ namespace Laundry.Core.Models
                 // StreetNumber is computed, so its change must be raised by hand whenever Street
                 // changes.
                 RaisePropertyChanged(nameof(StreetNumber));
+                RaisePropertyChanged(nameof(StreetNumberComplement));
             }
         }
 
@@ -114,6 +115,7 @@ namespace Laundry.Core.Models
                 // Number feeds both StreetNumber and HasNumber, so both bindings must be
                 // refreshed.
                 RaisePropertyChanged(nameof(StreetNumber));
+                RaisePropertyChanged(nameof(StreetNumberComplement));
 
                 RaisePropertyChanged(nameof(HasNumber));
             }
@@ -141,6 +143,7 @@ namespace Laundry.Core.Models
             {
                 SetProperty(ref _Complement, value);
                 RaisePropertyChanged(nameof(ComplementNeighbourhood));
+                RaisePropertyChanged(nameof(StreetNumberComplement));
 
                 // Refreshes HasComplement too, since the computed strings below depend on it.
                 RaisePropertyChanged(nameof(HasComplement));
@@ -160,13 +163,13 @@ namespace Laundry.Core.Models
         public string City
         {
 	        get => _City;
-            set => SetProperty(ref _City, value);
+            set { SetProperty(ref _City, value); RaisePropertyChanged(nameof(CityState)); }
         }
 
         public string State
         {
             get => _State;
-            set => SetProperty(ref _State, value);
+            set { SetProperty(ref _State, value); RaisePropertyChanged(nameof(CityState)); }
         }
 
         public string Ibge

@@ -74,10 +74,10 @@ namespace Laundry.Core.Models
         public List<CategoryPrice> CategoryPrices { get => _CategoryPrices; set { SetProperty(ref _CategoryPrices, value); RaisePropertyChanged(() => CategoryPriceChange); } }
 
         /// <summary>
-        /// This assumes at least two price tiers. A null list or one with fewer than two entries
-        /// throws when the binding reads it, and it is raised whenever CategoryPrices is set.
+        /// Compares the first two price tiers; a null list or one with fewer than two entries has no
+        /// price change. It is raised whenever CategoryPrices is set.
         /// </summary>
-        public bool CategoryPriceChange { get => CategoryPrices[0].Price != CategoryPrices[1].Price; }
+        public bool CategoryPriceChange { get => CategoryPricesCount > 1 && CategoryPrices[0].Price != CategoryPrices[1].Price; }
 
         public int CategoryPricesCount { get => CategoryPrices == null ? 0 : CategoryPrices.Count; }
 

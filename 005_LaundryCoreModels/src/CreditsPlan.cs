@@ -121,7 +121,7 @@ namespace Laundry.Core.Models
         /// <summary>
         /// Save User Credits in session
         /// </summary>
-        public static async void SetSession(List<CreditsPlan> creditsPlanList)
+        public static async Task SetSession(List<CreditsPlan> creditsPlanList)
         {
             // The whole list is stored as one JSON string under a single key, replacing any
             // earlier list.

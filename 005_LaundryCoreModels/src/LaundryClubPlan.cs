@@ -247,6 +247,8 @@ namespace Laundry.Core.Models
             {
                 SetProperty(ref pricePerPiece, value);
                 RaisePropertyChanged(() => FormattedPricePerPiece);
+                RaisePropertyChanged(() => FormattedPricePerPieceReais);
+                RaisePropertyChanged(() => FormattedPricePerPieceCents);
             }
         }
 
@@ -315,6 +317,8 @@ namespace Laundry.Core.Models
                 // PiecesAndBonus depends on both TotalPieces and BonusQuantity, so each of those
                 // setters must raise it.
                 RaisePropertyChanged(() => PiecesAndBonus);
+                RaisePropertyChanged(() => MaxQuantity);
+                RaisePropertyChanged(() => IsTrial);
             }
         }
 
@@ -405,9 +409,8 @@ namespace Laundry.Core.Models
         public bool ShowPiecesAtName
         {
             // This is a case-sensitive substring check, so any identifier containing "special" or
-            // "bootcamp" hides the piece count. A null PlanIdentifier throws here because the
-            // field has no default value.
-            get { return !PlanIdentifier.Contains("special") && !PlanIdentifier.Contains("bootcamp"); }
+            // "bootcamp" hides the piece count. A plan with no PlanIdentifier shows it.
+            get { return PlanIdentifier == null || !PlanIdentifier.Contains("special") && !PlanIdentifier.Contains("bootcamp"); }
         }
 
         public bool IsDeliveryCampaign
@@ -454,8 +457,7 @@ namespace Laundry.Core.Models
         public int Quantity
         {
             get { return quantity; }
-            // MaxQuantity also depends on TotalPieces, but only this setter raises it, so a later
-            // change to TotalPieces leaves MaxQuantity stale in bindings.
+            // MaxQuantity also depends on TotalPieces, whose setter raises it too.
             set { SetProperty(ref quantity, value); RaisePropertyChanged(() => MaxQuantity); }
         }
 

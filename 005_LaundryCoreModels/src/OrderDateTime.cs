@@ -26,20 +26,21 @@ namespace Laundry.Core.Models
                 // here too.
                 SetProperty(ref dateTime, value);
                 RaisePropertyChanged(() => FormattedHourMinute);
+                RaisePropertyChanged(() => FormattedHourMinuteEnd);
                 RaisePropertyChanged(() => FormattedDay);
             }
         }
 
         public string FormattedHourMinute
         {
-            get => DateTime.ToString("HH:mm tt");
+            get => DateTime.ToString("hh:mm tt");
         }
 
         public string FormattedHourMinuteEnd
         {
             // The end of a slot is always 30 minutes after its start; a 09:45 start shows a 10:15
             // end.
-            get => DateTime.AddMinutes(30).ToString("HH:mm tt");
+            get => DateTime.AddMinutes(30).ToString("hh:mm tt");
         }
 
         public string FormattedDay

@@ -176,13 +176,13 @@ namespace Laundry.Core.Models
 
         public async Task<Package> Add()
         {
-            // The raw stored JSON string, or null when nothing is stored, is placed into the
-            // request path.
+            // Posts to the same Package route that Get reads; the stored package is not part of
+            // the request.
             var storedPackage = await SecureStorage.GetAsync(nameof(Package));
 
             var serializedPackage = JsonConvert.SerializeObject(this);
 
-            return await AddAsync<Package>($"laundry/{storedPackage}", serializedPackage);
+            return await AddAsync<Package>($"laundry/{nameof(Package)}", serializedPackage);
         }
 
         public async Task<Package> Get()

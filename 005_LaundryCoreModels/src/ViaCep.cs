@@ -152,7 +152,10 @@ namespace Laundry.Core.Models
 
 					// Stops here so an unknown code never produces an Address with empty fields.
 					if (ret.Erro == true)
+					{
+						this.HttpStatus = RequestReturn.ApiError;
 						return obj;
+					}
 
 					#endregion
 

@@ -266,7 +266,7 @@ namespace LaundryApi
                 Merge(old, c, "idPaymentMethod", "paymentToken", "lastDigits", "couponCode", "itemsCategory", "bonusItemsCategory");
                 return Json(JsonValue.Create(true));
             });
-            app.MapPost("laundry/{*stored}", async (HttpRequest r) =>
+            app.MapPost("laundry/Package", async (HttpRequest r) =>
             {
                 var p = await Body(r);
                 var plan = Find(s.Seeded("packagePlans"), "idPackagePlan", Str(p["packagePlan"]?["idPackagePlan"]));

@@ -145,10 +145,12 @@ namespace Laundry.Tests.Api
         {
             var response = await new IuguPayment { CustomerId = "cus1", Items = new IuguItems { Description = "Plano", Quantity = "1", PriceCents = "10000" } }.Add();
             var purchase = await new Purchase { IdCreditsPlan = "2", IuguCharge = new IuguPaymentList { CustomerId = "cus1" } }.Add();
+            var package = await new Package { PackagePlan = new PackagePlan { IdPackagePlan = "1" } }.Add();
 
             Assert.False(response.Success);
             Assert.NotNull(response.InvoiceId);
             Assert.Equal((425M, 50M, 0), (purchase.Value, purchase.Credits, purchase.Status));
+            Assert.Equal((0, 30), (package.Status, (await new Package().Get()).PackagePlan.TotalPieces));
         }
 
         [Fact]

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using Laundry.Core.Messages;
 using Laundry.Core.Models;
 using MvvmCross.IoC;
 using MvvmCross.Plugin.Messenger;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace Laundry.Tests.Core
@@ -97,6 +99,15 @@ namespace Laundry.Tests.Core
             var stored = OrderPreferences.GetSession();
             Assert.Equal((false, false, true, true, true),
                 (stored.ScentedSoap, stored.TShirtHanger, stored.PoloHanger, stored.ShirtHanger, stored.LeaveInReception));
+        }
+
+        [Fact]
+        public void BoundRulesReadASingleTierAndAPlanWithNoIdentifier()
+        {
+            var category = new Category { CategoryPrices = new List<CategoryPrice> { new CategoryPrice { Price = 9 } } };
+
+            Assert.False(category.CategoryPriceChange);
+            Assert.True(JsonConvert.DeserializeObject<LaundryClubPlan>("{\"totalPieces\": 10}").ShowPiecesAtName);
         }
     }
 }

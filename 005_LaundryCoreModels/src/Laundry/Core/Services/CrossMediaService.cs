@@ -50,7 +50,7 @@ namespace Laundry.Core.Services
                         // The photo is opened a second time because the first stream was consumed
                         // by the copy; the whole file is read into memory, so Length must fit in
                         // an int.
-                        await result.ReadAsync(sr, 0, (int) result.Length);
+                        await result.ReadExactlyAsync(sr, 0, (int) result.Length);
 
                         ms = Convert.ToBase64String(sr);
                     }
@@ -104,7 +104,7 @@ namespace Laundry.Core.Services
                     using (var stream = await photo.OpenReadAsync())
                     {
                         var sr = new byte[stream.Length];
-                        await stream.ReadAsync(sr, 0, (int) stream.Length);
+                        await stream.ReadExactlyAsync(sr, 0, (int) stream.Length);
 
                         ms = Convert.ToBase64String(sr);
                     }
