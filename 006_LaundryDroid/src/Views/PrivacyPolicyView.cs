@@ -12,12 +12,11 @@ namespace Laundry.Droid.Views
     public class PrivacyPolicyView : MvxActivity<PrivacyPolicyViewModel>
     {
         /// <summary>
-        /// The loading overlay is static so the nested WebViewClient can reach it; it always refers
-        /// to the most recently created page.
+        /// The loading overlay is handed to the nested WebViewClient, so each page toggles its own.
         /// </summary>
         Android.Webkit.WebView web_view;
 
-        static ConstraintLayout constraintLayout;
+        ConstraintLayout constraintLayout;
         protected override void OnViewModelSet()
         {
             SetContentView(Resource.Layout.activity_webview);
@@ -27,13 +26,17 @@ namespace Laundry.Droid.Views
             web_view = FindViewById<Android.Webkit.WebView>(Resource.Id.web_view);
             // JavaScript is turned on so the remote policy page can run its scripts.
             web_view.Settings.JavaScriptEnabled = true;
-            web_view.SetWebViewClient(new CustomLoadingWebViewClient());
+            web_view.SetWebViewClient(new CustomLoadingWebViewClient(constraintLayout));
             web_view.LoadUrl("https://service.example/contrato/politica-de-privacidade");
 
         }
 
         public class CustomLoadingWebViewClient : Android.Webkit.WebViewClient
         {
+            readonly ConstraintLayout constraintLayout;
+
+            public CustomLoadingWebViewClient(ConstraintLayout constraintLayout) => this.constraintLayout = constraintLayout;
+
             /// <summary>
             /// Shows the loading overlay for every page load, including links followed inside the
             /// view.

@@ -14,9 +14,9 @@ namespace Laundry.Droid.Views
         Android.Webkit.WebView web_view;
 
         /// <summary>
-        /// Static so the nested client can toggle it; it holds the overlay of the latest instance.
+        /// Handed to the nested client, which toggles it as this page's loads start and finish.
         /// </summary>
-        static ConstraintLayout constraintLayout;
+        ConstraintLayout constraintLayout;
         protected override void OnViewModelSet()
         {
             SetContentView(Resource.Layout.activity_webview);
@@ -25,7 +25,7 @@ namespace Laundry.Droid.Views
 
             web_view = FindViewById<Android.Webkit.WebView>(Resource.Id.web_view);
             web_view.Settings.JavaScriptEnabled = true;
-            web_view.SetWebViewClient(new CustomLoadingWebViewClient());
+            web_view.SetWebViewClient(new CustomLoadingWebViewClient(constraintLayout));
             // The loading overlay is shown and hidden by the client below as pages start and
             // finish.
             web_view.LoadUrl("https://service.example/termos/");
@@ -33,6 +33,10 @@ namespace Laundry.Droid.Views
 
         public class CustomLoadingWebViewClient : Android.Webkit.WebViewClient
         {
+            readonly ConstraintLayout constraintLayout;
+
+            public CustomLoadingWebViewClient(ConstraintLayout constraintLayout) => this.constraintLayout = constraintLayout;
+
             public override void OnPageStarted(Android.Webkit.WebView view, string url, Android.Graphics.Bitmap favicon)
             {
                 constraintLayout.Visibility = Android.Views.ViewStates.Visible;

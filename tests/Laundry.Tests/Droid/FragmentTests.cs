@@ -63,7 +63,7 @@ namespace Laundry.Tests.Droid
             var view = (PrivacyPolicyView)Device.Foreground;
             var web = view.FindViewById<WebView>(Resource.Id.web_view);
             var loading = view.FindViewById<ConstraintLayout>(Resource.Id.layoutLoading);
-            var client = new PrivacyPolicyView.CustomLoadingWebViewClient();
+            var client = new PrivacyPolicyView.CustomLoadingWebViewClient(loading);
 
             Assert.Equal(("https://service.example/contrato/politica-de-privacidade", ViewStates.Gone), (web.Url, loading.Visibility));
             client.OnPageStarted(web, web.Url, null);
