@@ -176,13 +176,10 @@ namespace Laundry.Core.Models
 
         public async Task<Package> Add()
         {
-            // Posts to the same Package route that Get reads; the stored package is not part of
-            // the request.
-            var storedPackage = await SecureStorage.GetAsync(nameof(Package));
-
+            // Posts to the same Package route that Get reads.
             var serializedPackage = JsonConvert.SerializeObject(this);
 
-            return await AddAsync<Package>($"laundry/{nameof(Package)}", serializedPackage);
+            return await AddAsync<Package>("laundry/Package", serializedPackage);
         }
 
         public async Task<Package> Get()
