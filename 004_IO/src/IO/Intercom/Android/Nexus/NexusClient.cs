@@ -413,7 +413,7 @@ namespace IO.Intercom.Android.Nexus {
 		}
 
 		/// <summary>
-		/// Holds the listener implementor shared by the four events in NexusClient.cs. It is weak,
+		/// Holds the listener implementor shared by the four events in NexusClient.Events.cs. It is weak,
 		/// so this field alone does not keep the implementor alive. The next event add rebuilds and
 		/// re-registers an implementor once this one has been dropped or collected.
 		/// </summary>
