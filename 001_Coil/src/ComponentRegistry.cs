@@ -66,11 +66,11 @@ namespace Coil {
 
 			try {
 
-				JniObjectReference o;
+				JniObjectReference __r;
 				// The handle is stored between starting and finishing creation. TransferLocalRef
 				// hands the local reference to this wrapper, which then owns it.
-				o = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				__r = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
@@ -137,9 +137,9 @@ namespace Coil {
 
 				try {
 
-					JniObjectReference o;
-					o = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
-					SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+					JniObjectReference __r;
+					__r = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
+					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 				} finally {
 				}
@@ -157,9 +157,9 @@ namespace Coil {
 					// A null registry is passed to Java as a null reference. Any check on it
 					// happens on the Java side.
 					__args [0] = new JniArgumentValue ((registry == null) ? IntPtr.Zero : ((global::Java.Lang.Object) registry).Handle);
-					JniObjectReference o;
-					o = _members.InstanceMethods.StartCreateInstance ("(Lcoil/ComponentRegistry;)V", this.GetType (), __args);
-					SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+					JniObjectReference __r;
+					__r = _members.InstanceMethods.StartCreateInstance ("(Lcoil/ComponentRegistry;)V", this.GetType (), __args);
+					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Lcoil/ComponentRegistry;)V", this, __args);
 				} finally {
 					// KeepAlive keeps registry reachable until the Java call has returned. Without

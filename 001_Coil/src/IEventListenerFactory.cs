@@ -142,8 +142,7 @@ namespace Coil {
 			__args [0] = new JValue (request);
 			// TransferLocalRef hands the returned local reference to the wrapper, which then
 			// releases it.
-			var __rm = global::Java.Lang.Object.GetObject<global::Coil.IEventListener> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_create_Lcoil_request_ImageRequest_, __args), JniHandleOwnership.TransferLocalRef)!;
-			return __rm;
+			return global::Java.Lang.Object.GetObject<global::Coil.IEventListener> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_create_Lcoil_request_ImageRequest_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 	}
 }
