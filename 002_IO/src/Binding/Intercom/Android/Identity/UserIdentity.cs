@@ -476,8 +476,8 @@ namespace Binding.Intercom.Android.Identity
         {
             global::Binding.Intercom.Android.Identity.UserIdentity __this = global::Java.Lang.Object.GetObject<global::Binding.Intercom.Android.Identity.UserIdentity> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             global::Binding.Intercom.Android.Identity.Registration? registration = global::Java.Lang.Object.GetObject<global::Binding.Intercom.Android.Identity.Registration> (native_registration, JniHandleOwnership.DoNotTransfer);
-            bool __result = __this.CanRegisterIdentifiedUser (registration);
-            return __result;
+            bool __ret = __this.CanRegisterIdentifiedUser (registration);
+            return __ret;
         }
 
         [global::Android.Runtime.Register ("canRegisterIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)Z", "GetCanRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_Handler")]
@@ -580,8 +580,8 @@ namespace Binding.Intercom.Android.Identity
         {
             global::Binding.Intercom.Android.Identity.UserIdentity __this = global::Java.Lang.Object.GetObject<global::Binding.Intercom.Android.Identity.UserIdentity> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             global::Binding.Intercom.Android.Identity.Registration? userRegistration = global::Java.Lang.Object.GetObject<global::Binding.Intercom.Android.Identity.Registration> (native_userRegistration, JniHandleOwnership.DoNotTransfer);
-            bool __result = __this.IsSameUser (userRegistration);
-            return __result;
+            bool __ret = __this.IsSameUser (userRegistration);
+            return __ret;
         }
 
         [global::Android.Runtime.Register ("isSameUser", "(Lio/intercom/android/sdk/identity/Registration;)Z", "GetIsSameUser_Lio_intercom_android_sdk_identity_Registration_Handler")]
@@ -659,8 +659,8 @@ namespace Binding.Intercom.Android.Identity
         {
             global::Binding.Intercom.Android.Identity.UserIdentity __this = global::Java.Lang.Object.GetObject<global::Binding.Intercom.Android.Identity.UserIdentity> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             global::Binding.Intercom.Android.Identity.Registration? userRegistration = global::Java.Lang.Object.GetObject<global::Binding.Intercom.Android.Identity.Registration> (native_userRegistration, JniHandleOwnership.DoNotTransfer);
-            bool __result = __this.RegistrationHasAttributes (userRegistration);
-            return __result;
+            bool __ret = __this.RegistrationHasAttributes (userRegistration);
+            return __ret;
         }
 
         [global::Android.Runtime.Register ("registrationHasAttributes", "(Lio/intercom/android/sdk/identity/Registration;)Z", "GetRegistrationHasAttributes_Lio_intercom_android_sdk_identity_Registration_Handler")]
@@ -770,8 +770,8 @@ namespace Binding.Intercom.Android.Identity
         {
             global::Binding.Intercom.Android.Identity.UserIdentity __this = global::Java.Lang.Object.GetObject<global::Binding.Intercom.Android.Identity.UserIdentity> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             string? hmac = JNIEnv.GetString (native_hmac, JniHandleOwnership.DoNotTransfer);
-            bool __result = __this.SoftUserIdentityHmacDiffers (hmac);
-            return __result;
+            bool __ret = __this.SoftUserIdentityHmacDiffers (hmac);
+            return __ret;
         }
 
         [global::Android.Runtime.Register ("softUserIdentityHmacDiffers", "(Ljava/lang/String;)Z", "GetSoftUserIdentityHmacDiffers_Ljava_lang_String_Handler")]
