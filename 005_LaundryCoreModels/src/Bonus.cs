@@ -51,10 +51,9 @@ namespace Laundry.Core.Models
         {
             get
             {
-                DateTime? date = StartDate;
                 // A null date gives a null string, not an empty one. The day comes first, for
                 // example 05-03-2024.
-                return date?.ToString("dd-MM-yyyy");
+                return StartDate?.ToString("dd-MM-yyyy");
             }
         }
         public DateTime? EndDate { get => _EndDate; set { SetProperty(ref _EndDate, value); RaisePropertyChanged(() => FormattedEndDate); } }
@@ -62,8 +61,7 @@ namespace Laundry.Core.Models
         {
             get
             {
-                DateTime? date = EndDate;
-                return date?.ToString("dd-MM-yyyy");
+                return EndDate?.ToString("dd-MM-yyyy");
             }
         }
         public int Quantity { get => _Quantity; set => SetProperty(ref _Quantity, value); }

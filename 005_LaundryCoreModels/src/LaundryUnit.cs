@@ -270,11 +270,9 @@ namespace Laundry.Core.Models
         /// </summary>
         public async Task<List<LaundryUnit>> List(string ibge)
         {
-            var output = new List<LaundryUnit>();
             // The ibge argument is appended raw to the endpoint with no encoding or separator, so
             // a null value produces the bare endpoint.
-            output = await ListAsync<List<LaundryUnit>>(Constants.Api.ASYNC_API_LAUNDRY_UNIT_LIST + ibge);
-            return output;
+            return await ListAsync<List<LaundryUnit>>(Constants.Api.ASYNC_API_LAUNDRY_UNIT_LIST + ibge);
         }
         #endregion
         #endregion

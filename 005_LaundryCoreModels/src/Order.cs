@@ -210,9 +210,7 @@ namespace Laundry.Core.Models
         {
             var json = JsonConvert.SerializeObject(this);
 
-            var result = await AddAsync(Constants.Apis.Orders, json);
-
-            return result;
+            return await AddAsync(Constants.Apis.Orders, json);
         }
 
         /// <summary>
@@ -222,9 +220,7 @@ namespace Laundry.Core.Models
         public async Task<List<Order>> ListOpenedByUser(DateTime? maxDate)
 #pragma warning restore IDE1006 // Naming Styles
         {
-            var result = await ListAsync<List<Order>>(string.Format(Constants.Apis.OpenedByUser, maxDate.Value.Day, maxDate.Value.Month, maxDate.Value.Year));
-
-            return result;
+            return await ListAsync<List<Order>>(string.Format(Constants.Apis.OpenedByUser, maxDate.Value.Day, maxDate.Value.Month, maxDate.Value.Year));
         }
 
         /// <summary>
@@ -233,9 +229,7 @@ namespace Laundry.Core.Models
         /// </summary>
         public async Task<List<Order>> ListOpenedPeriodByUser(DateTime? maxDate)
         {
-            var result = await ListAsync<List<Order>>(string.Format(Constants.Apis.CancelPeriod, maxDate.Value.Day, maxDate.Value.Month, maxDate.Value.Year));
-
-            return result;
+            return await ListAsync<List<Order>>(string.Format(Constants.Apis.CancelPeriod, maxDate.Value.Day, maxDate.Value.Month, maxDate.Value.Year));
         }
 
         /// <summary>
@@ -245,9 +239,7 @@ namespace Laundry.Core.Models
         {
             var json = JsonConvert.SerializeObject(this);
 
-            var result = await UpdateAsync(Constants.Apis.Cancel, json);
-
-            return result;
+            return await UpdateAsync(Constants.Apis.Cancel, json);
         }
 
         [JsonProperty("deliveryDateTime")]

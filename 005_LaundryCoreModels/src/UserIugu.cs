@@ -64,9 +64,7 @@ namespace Laundry.Core.Models
             // A missing or empty entry yields null rather than an empty list.
             if (!String.IsNullOrEmpty(json))
             {
-                var obj = JsonConvert.DeserializeObject<List<UserIugu>>(json);
-
-                return obj;
+                return JsonConvert.DeserializeObject<List<UserIugu>>(json);
             }
 
             return null;
@@ -78,9 +76,7 @@ namespace Laundry.Core.Models
 
             if (!String.IsNullOrEmpty(json))
             {
-                var obj = JsonConvert.DeserializeObject<List<UserIugu>>(json);
-
-                return obj;
+                return JsonConvert.DeserializeObject<List<UserIugu>>(json);
             }
 
             return null;
@@ -98,16 +94,12 @@ namespace Laundry.Core.Models
         {            
             var obj = JsonConvert.SerializeObject(this);
 
-            var result = await AddAsync(Urls.HttpRelativePath.USER_IUGU_SAVE, obj);
-
-            return result;
+            return await AddAsync(Urls.HttpRelativePath.USER_IUGU_SAVE, obj);
         }
 
         public async Task<List<UserIugu>> List()
         {
-            var obj = await ListAsync<List<UserIugu>>(Urls.HttpRelativePath.USER_IUGU_LIST);
-
-            return obj;
+            return await ListAsync<List<UserIugu>>(Urls.HttpRelativePath.USER_IUGU_LIST);
         }
 
         #endregion

@@ -85,9 +85,7 @@ namespace Laundry.Core.Models
 
             if (!String.IsNullOrEmpty(json))
             {
-                var obj = JsonConvert.DeserializeObject<Wallet>(json);
-
-                return obj;
+                return JsonConvert.DeserializeObject<Wallet>(json);
             }
 
             return null;
@@ -99,9 +97,7 @@ namespace Laundry.Core.Models
 
             if (!String.IsNullOrEmpty(json))
             {
-                var obj = JsonConvert.DeserializeObject<Wallet>(json);
-
-                return obj;
+                return JsonConvert.DeserializeObject<Wallet>(json);
             }
 
             return null;
@@ -114,9 +110,7 @@ namespace Laundry.Core.Models
 
         public async Task<Wallet> Get()
         {            
-            var obj = await GetAsync<Wallet>(Urls.HttpRelativePath.STORE_GET_WALLET);
-
-            return obj;
+            return await GetAsync<Wallet>(Urls.HttpRelativePath.STORE_GET_WALLET);
         }
 
         #endregion

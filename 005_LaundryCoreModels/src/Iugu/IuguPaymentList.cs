@@ -80,8 +80,7 @@ namespace Laundry.Core.Models.Iugu
 		public async Task<IuguPaymentResponse> Add()
         {
 			var iuguPaymentListData = JsonConvert.SerializeObject(this);
-			var iuguPaymentListResponse = await AddAsync<IuguPaymentResponse>(QueryHelper.iugu_payment, iuguPaymentListData);
-			return iuguPaymentListResponse;
+			return await AddAsync<IuguPaymentResponse>(QueryHelper.iugu_payment, iuguPaymentListData);
 		}
 	}
 }

@@ -95,16 +95,14 @@ namespace Laundry.Core.Models.Iugu
 			var secureIdSecureStorage = await SecureStorage.GetAsync("securedClientId");
 
 			var iuguSubscriptionData = JsonConvert.SerializeObject(this);
-			var iuguSubscriptionResponse = await AddAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{secureIdSecureStorage}", iuguSubscriptionData);
-			return iuguSubscriptionResponse;
+			return await AddAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{secureIdSecureStorage}", iuguSubscriptionData);
 		}
 
 		public async Task<SubscriptionResponse> Get()
 		{
 			// Both Id and CustomerId must be set first; a null value leaves an empty path segment
 			// or query value.
-			var iuguSubscription = await GetAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{this.Id}/customerSubscription?customerId={this.CustomerId}");
-			return iuguSubscription;
+			return await GetAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{this.Id}/customerSubscription?customerId={this.CustomerId}");
 		}		
 
 		public async Task<bool> Suspend(bool upgrade)
@@ -115,8 +113,7 @@ namespace Laundry.Core.Models.Iugu
 			var iuguSuspensionData = JsonConvert.SerializeObject(this);
 			// This path has no QueryHelper prefix, unlike Add and Get, so it is relative to
 			// whatever base UpdateAsync applies.
-			var iuguSuspensionResponse = await UpdateAsync($"{this.Id}/{upgradeValue}/suspension", iuguSuspensionData);
-			return iuguSuspensionResponse;
+			return await UpdateAsync($"{this.Id}/{upgradeValue}/suspension", iuguSuspensionData);
 		}
 	}
 }

@@ -50,8 +50,7 @@ namespace Laundry.Core.Models.Iugu
 		public async Task<bool> Update()
 		{
 			var iuguSubscriptionUpdateData = JsonConvert.SerializeObject(this);
-			var iuguSubscriptionUpdateResponse = await UpdateAsync(QueryHelper.iugu_subscription_update, iuguSubscriptionUpdateData);
-			return iuguSubscriptionUpdateResponse;
+			return await UpdateAsync(QueryHelper.iugu_subscription_update, iuguSubscriptionUpdateData);
 		}
 	}
 }
