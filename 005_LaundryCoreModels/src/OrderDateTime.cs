@@ -125,20 +125,20 @@ namespace Laundry.Core.Models
         {
             var token = await SecureStorage.GetAsync(Constants.Session.TokenName);
 
-            List<DateTime> dateListStr;
+            List<DateTime> dateList;
             if (!collectDate.HasValue)
-                dateListStr = await this.ListAsync<List<DateTime>>(string.Format(Constants.Service.DeliveryTime, token, (takeOut ? 1 : 0), idPiecesQty, piecesQty, service, DateTime.Day
+                dateList = await this.ListAsync<List<DateTime>>(string.Format(Constants.Service.DeliveryTime, token, (takeOut ? 1 : 0), idPiecesQty, piecesQty, service, DateTime.Day
                 , DateTime.Month, DateTime.Year));
             else
-                dateListStr = await this.ListAsync<List<DateTime>>(string.Format(Constants.Service.DeliveryTimeWithCollect, token, (takeOut ? 1 : 0), idPiecesQty, piecesQty, service, collectDate.Value.Day
+                dateList = await this.ListAsync<List<DateTime>>(string.Format(Constants.Service.DeliveryTimeWithCollect, token, (takeOut ? 1 : 0), idPiecesQty, piecesQty, service, collectDate.Value.Day
                 , collectDate.Value.Month, collectDate.Value.Year, collectDate.Value.Hour, collectDate.Value.Minute, DateTime.Day
                 , DateTime.Month, DateTime.Year));
 
             var list = new List<OrderDateTime>();
             // The backend returns full DateTime values here, so no string splitting is needed.
-            if (dateListStr != null)
+            if (dateList != null)
             {
-                foreach (var date in dateListStr)
+                foreach (var date in dateList)
                 {
                     list.Add(new OrderDateTime()
                     {

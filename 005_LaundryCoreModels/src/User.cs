@@ -150,10 +150,10 @@ namespace Laundry.Core.Models
 
                             IuguId = return_user.IuguId;
                         }
-                        catch (Exception app)
+                        catch (Exception ex)
                         {
                             var attributes = new Dictionary<string, string> { { "Erro", "Tentar colocar funcionar o iugu para adicionar grátis" }, { "registerJson", json } };
-                            Crashes.TrackError(app, attributes);
+                            Crashes.TrackError(ex, attributes);
 
                             IuguId = string.Empty;
                         }

@@ -92,9 +92,9 @@ namespace Laundry.Core.Models
         /// </summary>
         public async Task<bool> Add()
         {            
-            var obj = JsonConvert.SerializeObject(this);
+            var json = JsonConvert.SerializeObject(this);
 
-            return await AddAsync(Urls.HttpRelativePath.USER_IUGU_SAVE, obj);
+            return await AddAsync(Urls.HttpRelativePath.USER_IUGU_SAVE, json);
         }
 
         public async Task<List<UserIugu>> List()

@@ -16,7 +16,7 @@ namespace Laundry.Core.Models.Iugu
 		private string _id;
 		private string _planIdentifier;
 		private string _customerId;
-		private DateTime? _expired;
+		private DateTime? _expiresAt;
 		private bool _onlyOnChargeSuccess;
 		private bool _ignoreDueEmail;
 		private string _payableWith;
@@ -47,8 +47,8 @@ namespace Laundry.Core.Models.Iugu
 		[JsonProperty("expires_at")]
 		public DateTime? ExpiresAt
 		{
-			get => _expired;
-			set => _expired = value;
+			get => _expiresAt;
+			set => _expiresAt = value;
 		}
 
 		[JsonProperty("only_on_charge_success")]
@@ -92,10 +92,10 @@ namespace Laundry.Core.Models.Iugu
 		/// </summary>
 		public async Task<SubscriptionResponse> Add()
 		{
-			var secureIdSecureStorage = await SecureStorage.GetAsync("securedClientId");
+			var securedClientId = await SecureStorage.GetAsync("securedClientId");
 
 			var iuguSubscriptionData = JsonConvert.SerializeObject(this);
-			return await AddAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{secureIdSecureStorage}", iuguSubscriptionData);
+			return await AddAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{securedClientId}", iuguSubscriptionData);
 		}
 
 		public async Task<SubscriptionResponse> Get()

@@ -29,7 +29,7 @@ namespace Laundry.Core.Services
             try
             {
                 var photo = await MediaPicker.CapturePhotoAsync();
-                var ms = string.Empty;
+                var base64 = string.Empty;
 
                 // A null photo means the user cancelled the capture, which yields null rather than
                 // an error.
@@ -46,19 +46,19 @@ namespace Laundry.Core.Services
 
                     using (var result = await photo.OpenReadAsync())
                     {
-                        var sr = new byte[result.Length];
+                        var bytes = new byte[result.Length];
                         // The photo is opened a second time because the first stream was consumed
                         // by the copy; the whole file is read into memory, so Length must fit in
                         // an int.
-                        await result.ReadExactlyAsync(sr, 0, (int) result.Length);
+                        await result.ReadExactlyAsync(bytes, 0, (int) result.Length);
 
-                        ms = Convert.ToBase64String(sr);
+                        base64 = Convert.ToBase64String(bytes);
                     }
 
                     return new Picture
                     {
                         ImageUri = localFile,
-                        Stream = ms,
+                        Stream = base64,
                     };
                 }
 
@@ -92,7 +92,7 @@ namespace Laundry.Core.Services
             {
                 // A cancelled pick returns null and leads to a null result.
                 var photo = await MediaPicker.PickPhotoAsync();
-                var ms = string.Empty;
+                var base64 = string.Empty;
                 var path = string.Empty;
 
                 if (photo != null)
@@ -103,16 +103,16 @@ namespace Laundry.Core.Services
 
                     using (var stream = await photo.OpenReadAsync())
                     {
-                        var sr = new byte[stream.Length];
-                        await stream.ReadExactlyAsync(sr, 0, (int) stream.Length);
+                        var bytes = new byte[stream.Length];
+                        await stream.ReadExactlyAsync(bytes, 0, (int) stream.Length);
 
-                        ms = Convert.ToBase64String(sr);
+                        base64 = Convert.ToBase64String(bytes);
                     }
 
                     return new Picture
                     {
                         ImageUri = path,
-                        Stream = ms,
+                        Stream = base64,
                     };
                 }
 
