@@ -234,11 +234,11 @@ namespace Laundry.Core.Models
         /// Starts as an empty list so callers can enumerate prices before any data is loaded.
         /// </summary>
         [JsonProperty("planPrices")]
-        private List<PlanPrice> _planPrice = new List<PlanPrice>();
+        private List<PlanPrice> _planPrices = new List<PlanPrice>();
         public List<PlanPrice> PlanPrices
         {
-            get { return _planPrice; }
-            set { SetProperty(ref _planPrice, value); }
+            get { return _planPrices; }
+            set { SetProperty(ref _planPrices, value); }
         }
 
         /// <summary>
