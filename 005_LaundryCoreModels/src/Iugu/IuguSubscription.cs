@@ -16,7 +16,7 @@ namespace Laundry.Core.Models.Iugu
 		private string _id;
 		private string _planIdentifier;
 		private string _customerId;
-		private DateTime? _expiresAt;
+		private DateTime? _expired;
 		private bool _onlyOnChargeSuccess;
 		private bool _ignoreDueEmail;
 		private string _payableWith;
@@ -47,8 +47,8 @@ namespace Laundry.Core.Models.Iugu
 		[JsonProperty("expires_at")]
 		public DateTime? ExpiresAt
 		{
-			get => _expiresAt;
-			set => _expiresAt = value;
+			get => _expired;
+			set => _expired = value;
 		}
 
 		[JsonProperty("only_on_charge_success")]
@@ -92,17 +92,19 @@ namespace Laundry.Core.Models.Iugu
 		/// </summary>
 		public async Task<SubscriptionResponse> Add()
 		{
-			var securedClientId = await SecureStorage.GetAsync("securedClientId");
+			var secureIdSecureStorage = await SecureStorage.GetAsync("securedClientId");
 
 			var iuguSubscriptionData = JsonConvert.SerializeObject(this);
-			return await AddAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{securedClientId}", iuguSubscriptionData);
+			var iuguSubscriptionResponse = await AddAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{secureIdSecureStorage}", iuguSubscriptionData);
+			return iuguSubscriptionResponse;
 		}
 
 		public async Task<SubscriptionResponse> Get()
 		{
 			// Both Id and CustomerId must be set first; a null value leaves an empty path segment
 			// or query value.
-			return await GetAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{this.Id}/customerSubscription?customerId={this.CustomerId}");
+			var iuguSubscription = await GetAsync<SubscriptionResponse>($"{QueryHelper.iugu_subscription}/{this.Id}/customerSubscription?customerId={this.CustomerId}");
+			return iuguSubscription;
 		}		
 
 		public async Task<bool> Suspend(bool upgrade)
@@ -113,7 +115,8 @@ namespace Laundry.Core.Models.Iugu
 			var iuguSuspensionData = JsonConvert.SerializeObject(this);
 			// This path has no QueryHelper prefix, unlike Add and Get, so it is relative to
 			// whatever base UpdateAsync applies.
-			return await UpdateAsync($"{this.Id}/{upgradeValue}/suspension", iuguSuspensionData);
+			var iuguSuspensionResponse = await UpdateAsync($"{this.Id}/{upgradeValue}/suspension", iuguSuspensionData);
+			return iuguSuspensionResponse;
 		}
 	}
 }

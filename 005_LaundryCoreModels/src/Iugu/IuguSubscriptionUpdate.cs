@@ -50,7 +50,8 @@ namespace Laundry.Core.Models.Iugu
 		public async Task<bool> Update()
 		{
 			var iuguSubscriptionUpdateData = JsonConvert.SerializeObject(this);
-			return await UpdateAsync(QueryHelper.iugu_subscription_update, iuguSubscriptionUpdateData);
+			var iuguSubscriptionUpdateResponse = await UpdateAsync(QueryHelper.iugu_subscription_update, iuguSubscriptionUpdateData);
+			return iuguSubscriptionUpdateResponse;
 		}
 	}
 }
