@@ -35,13 +35,12 @@ namespace Laundry.Droid
             {
                 // Adds the assemblies of NavigationView, CoordinatorLayout and MvxRecyclerView so
                 // layouts can name these types and the binder can resolve them.
-                List<Assembly> list = new List<Assembly>(base.AndroidViewAssemblies)
+                return new List<Assembly>(base.AndroidViewAssemblies)
                 {
                     typeof(NavigationView).Assembly,
                     typeof(CoordinatorLayout).Assembly,
                     typeof(MvxRecyclerView).Assembly
                 };
-                return list;
             }
         }
 

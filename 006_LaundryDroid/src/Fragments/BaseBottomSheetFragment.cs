@@ -79,7 +79,7 @@ namespace Laundry.Droid.Fragments
             base.OnResume();
             // The behaviour lives on the sheet container, which is the parent of the fragment
             // view, so this needs the view already attached.
-            var bottomSheetBehavior = (BottomSheetBehavior)BottomSheetBehavior.From((View)View.Parent);
+            var bottomSheetBehavior = BottomSheetBehavior.From((View)View.Parent);
             bottomSheetBehavior.State = BottomSheetBehavior.StateExpanded;
             // Peek height is 88% of the display, e.g. 1760 px on a 2000 px screen, though
             // SkipCollapsed makes the sheet go straight from expanded to hidden.
