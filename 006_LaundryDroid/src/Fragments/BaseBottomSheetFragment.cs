@@ -113,7 +113,7 @@ namespace Laundry.Droid.Fragments
         {
             InputMethodManager imm = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
             if (imm != null)
-                imm.HideSoftInputFromWindow(View.WindowToken, 0);
+                imm.HideSoftInputFromWindow(View.WindowToken, HideSoftInputFlags.None);
         }
 
         public void HideSoftKeyboard()
@@ -124,7 +124,7 @@ namespace Laundry.Droid.Fragments
             {
                 InputMethodManager imm = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
                 if (imm != null)
-                    imm.HideSoftInputFromWindow(View.WindowToken, 0);
+                    imm.HideSoftInputFromWindow(View.WindowToken, HideSoftInputFlags.None);
             }
             catch
             {
@@ -135,7 +135,7 @@ namespace Laundry.Droid.Fragments
 
             InputMethodManager imm2 = (InputMethodManager)ParentActivity.GetSystemService(Context.InputMethodService);
             if (imm2 != null)
-                imm2.HideSoftInputFromWindow(ParentActivity.CurrentFocus.WindowToken, 0);
+                imm2.HideSoftInputFromWindow(ParentActivity.CurrentFocus.WindowToken, HideSoftInputFlags.None);
 
             // Clearing focus stops the keyboard from coming back for the same field.
             ParentActivity.CurrentFocus.ClearFocus();

@@ -88,7 +88,7 @@ namespace Laundry.Droid.Fragments
 
             InputMethodManager imm = (InputMethodManager)ParentActivity.GetSystemService(Android.Content.Context.InputMethodService);
             if (imm != null)
-                imm.HideSoftInputFromWindow(ParentActivity.CurrentFocus.WindowToken, 0);
+                imm.HideSoftInputFromWindow(ParentActivity.CurrentFocus.WindowToken, HideSoftInputFlags.None);
 
             ParentActivity.CurrentFocus.ClearFocus();
         }

@@ -12,7 +12,7 @@ namespace Laundry.Droid.Helpers
         public static bool IsDarkMode()
         {
             // Build version 8 is very old, so on supported devices this check always passes.
-            if ((int)Build.VERSION.SdkInt >= 8)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Froyo)
             {
                 var nightMode = Android.App.Application.Context.Resources.Configuration.UiMode & Android.Content.Res.UiMode.NightMask;
                 switch (nightMode)

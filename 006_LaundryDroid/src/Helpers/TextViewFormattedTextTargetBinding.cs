@@ -20,7 +20,7 @@ namespace Laundry.Droid.Helpers
 
             // From API 24 the HTML keeps its styling; older devices get plain text with the markup
             // removed.
-            if ((int)Build.VERSION.SdkInt >= 24) {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N) {
              textView.TextFormatted = Android.Text.Html.FromHtml((string)value, Android.Text.FromHtmlOptions.ModeCompact);
 
             }

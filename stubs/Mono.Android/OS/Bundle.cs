@@ -14,6 +14,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
+        Froyo = 8,
         Lollipop = 21,
         N = 24,
         Tiramisu = 33,
