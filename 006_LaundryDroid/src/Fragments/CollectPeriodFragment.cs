@@ -31,20 +31,20 @@ namespace Laundry.Droid.Fragments
             swipeRefreshLayout.SetColorSchemeResources(Resource.Color.secondary, Resource.Color.tertiary);
             swipeRefreshLayout.RefreshCommand = ViewModel.RefreshCommand;
             
-            var listProducts = view.FindViewById<MvxRecyclerView>(Resource.Id.listorder);
-            listProducts.HasFixedSize = true;
+            var listDates = view.FindViewById<MvxRecyclerView>(Resource.Id.listorder);
+            listDates.HasFixedSize = true;
             
             // Kept in a field because the "RefreshList" request reaches this list again after this
             // method has returned.
             listperiod = view.FindViewById<MvxRecyclerView>(Resource.Id.listperiod);
             listperiod.HasFixedSize = true;
 
-            var b = this.CreateBindingSet<CollectPeriodFragment, CollectPeriodViewModel>();
+            var set = this.CreateBindingSet<CollectPeriodFragment, CollectPeriodViewModel>();
             // One-way bindings from the view model's interaction objects to this fragment; the
             // base class is taken to raise the two Requested handlers below from them.
-            b.Bind(this).For(v => v.Interaction).To(viewModel => viewModel.Interaction).OneWay();
-            b.Bind(this).For(v => v.ConfirmationInteraction).To(viewModel => viewModel.ConfirmationInteraction).OneWay();
-            b.Apply();
+            set.Bind(this).For(v => v.Interaction).To(viewModel => viewModel.Interaction).OneWay();
+            set.Bind(this).For(v => v.ConfirmationInteraction).To(viewModel => viewModel.ConfirmationInteraction).OneWay();
+            set.Apply();
         }
 
         public override void OnInteractionRequested(object sender, MvvmCross.Base.MvxValueEventArgs<ToastInteraction> eventArgs)

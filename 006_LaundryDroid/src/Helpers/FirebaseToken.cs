@@ -18,22 +18,22 @@ namespace Laundry.Droid.Helpers
                 // With no signed-in user the token task is null and nothing is stored; true forces
                 // a refresh from the server.
                 var tokenTask = FirebaseAuth.Instance.CurrentUser?.GetIdToken(true)?.AsAsync<GetTokenResult>();
-                var firebase_token = tokenTask != null ? await tokenTask : null;
+                var tokenResult = tokenTask != null ? await tokenTask : null;
 
-                if (firebase_token != null)
+                if (tokenResult != null)
                 {
-                    await SecureStorage.SetAsync("firebase_token", firebase_token?.Token);
+                    await SecureStorage.SetAsync("firebase_token", tokenResult?.Token);
                 }
             }
             catch (Exception e)
             {
-				var exception = new Dictionary<string, string> {
+				var properties = new Dictionary<string, string> {
 							{$"action", "FirebaseToken" }
 						};
 
 				// Failures are reported to App Center, and any previously stored token stays
 				// unchanged.
-				Crashes.TrackError(e, exception);
+				Crashes.TrackError(e, properties);
 			}
         }
     }
