@@ -79,7 +79,7 @@ namespace Laundry.Droid.Fragments
             base.OnResume();
             // The behaviour lives on the sheet container, which is the parent of the fragment
             // view, so this needs the view already attached.
-            var bottomSheetBehavior = (BottomSheetBehavior)BottomSheetBehavior.From((View)View.Parent);
+            var bottomSheetBehavior = BottomSheetBehavior.From((View)View.Parent);
             bottomSheetBehavior.State = BottomSheetBehavior.StateExpanded;
             // Peek height is 88% of the display, e.g. 1760 px on a 2000 px screen, though
             // SkipCollapsed makes the sheet go straight from expanded to hidden.
@@ -113,7 +113,7 @@ namespace Laundry.Droid.Fragments
         {
             InputMethodManager imm = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
             if (imm != null)
-                imm.HideSoftInputFromWindow(View.WindowToken, 0);
+                imm.HideSoftInputFromWindow(View.WindowToken, HideSoftInputFlags.None);
         }
 
         public void HideSoftKeyboard()
@@ -124,7 +124,7 @@ namespace Laundry.Droid.Fragments
             {
                 InputMethodManager imm = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
                 if (imm != null)
-                    imm.HideSoftInputFromWindow(View.WindowToken, 0);
+                    imm.HideSoftInputFromWindow(View.WindowToken, HideSoftInputFlags.None);
             }
             catch
             {
@@ -135,7 +135,7 @@ namespace Laundry.Droid.Fragments
 
             InputMethodManager imm2 = (InputMethodManager)ParentActivity.GetSystemService(Context.InputMethodService);
             if (imm2 != null)
-                imm2.HideSoftInputFromWindow(ParentActivity.CurrentFocus.WindowToken, 0);
+                imm2.HideSoftInputFromWindow(ParentActivity.CurrentFocus.WindowToken, HideSoftInputFlags.None);
 
             // Clearing focus stops the keyboard from coming back for the same field.
             ParentActivity.CurrentFocus.ClearFocus();
